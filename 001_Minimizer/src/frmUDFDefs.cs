@@ -28,7 +28,7 @@ namespace Minimizer {
 
             // The relative path resolves against the process working directory, and Image.FromFile
             // throws if the file is not found there.
-            m_objUDFDefsEmpty = new alvalinClsDataGridViewMessage(dgvUDFDefs, "Right Mouse Click to 'Add' Definition.", Image.FromFile(@"Content\mouse-select-right-icon (1).png"), enMsgType.Information);
+            m_objUDFDefsEmpty = new alvalinClsDataGridViewMessage(dgvUDFDefs, "Right Mouse Click to 'Add' Definition.", Image.FromFile("Content/mouse-select-right-icon (1).png"), enMsgType.Information);
         }
 
         private void dgvUDFDefs_CellPainting (object sender, DataGridViewCellPaintingEventArgs e) {

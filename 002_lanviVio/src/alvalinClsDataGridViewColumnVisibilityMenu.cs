@@ -50,7 +50,7 @@ namespace lanviVio
             {
                 // Column settings load before the menu is built, so each item's check mark starts
                 // from the restored visibility.
-                System.Collections.Hashtable htDataGridViewColumnSettings = (System.Collections.Hashtable)alvalinClsMiscellaneous.GetRegistryValue(tSubKey, tName, null);
+                System.Collections.Hashtable htDataGridViewColumnSettings = (System.Collections.Hashtable)alvalinClsMiscellaneous.GetRegistryValue(tSubKey, tName, (object)null);
                 alvalinClsDataGridViewColumnSettings.SetDataGridViewColumnSettings(dgv, htDataGridViewColumnSettings);
                 //
                 m_dgv.AlternatingRowsDefaultCellStyle.BackColor = (System.Drawing.Color)alvalinClsMiscellaneous.GetRegistryValue(m_tSubKey, m_tName + "_AltBkColor", m_dgv.AlternatingRowsDefaultCellStyle.BackColor);

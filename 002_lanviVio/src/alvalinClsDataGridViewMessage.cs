@@ -124,4 +124,10 @@ namespace lanviVio
         }
         /* ------------------------------------------------------------------- */
     }
+
+    public enum enMsgType
+    {
+        eMsgNull,
+        Information
+    }
 }

@@ -194,9 +194,9 @@ namespace lanviVio
 
                 foreach (string tFile in tFiles)
                 {
-                    // Assumes tFolderName has no trailing backslash; with one, the prefix is not
+                    // Assumes tFolderName has no trailing separator; with one, the prefix is not
                     // removed and the key keeps the full path.
-                    string t = tFile.Replace(tFolderName + @"\", "");
+                    string t = tFile.Replace(tFolderName + Path.DirectorySeparatorChar, "");
                     // Removes every ".ico" in the name, not just the ending, so "a.ico.ico"
                     // becomes "a".
                     string s = t.Replace(".ico", "");

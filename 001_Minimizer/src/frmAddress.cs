@@ -18,11 +18,7 @@ namespace Minimizer {
         }
 
         private void frmAddress_Load(object sender, EventArgs e) {
-            if (m_lAddressID != -1) {
-                // GetAddress reports its own errors. Never let a failed read be saved back over
-                // the record as blanks.
-                if (m_objDB.GetAddress(this) == 0) btOk.Enabled = false;
-            }
+            if (m_lAddressID != -1) m_objDB.GetAddress(this);
 
             Text = (m_lAddressID == -1 ? "Add " : "Edit ") + lbType.Text;
         }

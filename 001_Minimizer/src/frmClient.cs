@@ -19,11 +19,7 @@ namespace Minimizer {
         }
 
         private void frmClient_Load(object sender, EventArgs e) {
-            if (m_lID != -1) {
-                // GetClient reports its own errors. Never let a failed read be saved back over
-                // the record as blanks.
-                if (m_objDB.GetClient(this) == 0) btOk.Enabled = false;
-            }
+            if (m_lID != -1) m_objDB.GetClient(this);
 
             Text = (m_lID == -1 ? "Add " : "Edit ") + lbType.Text;
         }

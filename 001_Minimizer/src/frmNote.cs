@@ -55,13 +55,6 @@
         }
 
         private void btOk_Click(object sender, EventArgs e) {
-            // Both save methods cast SelectedValue to Int64, so a note needs a selected owner.
-            if (!(cbContact.SelectedValue is Int64)) {
-                MessageBox.Show(this, "Please select the client or contact the note belongs to.",
-                                Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return;
-            }
-
             int iResult = m_lNoteID == -1 ? m_objDB.InsertNote(this) : m_objDB.UpdateNote(this);
 
             // Setting DialogResult closes the modal form. When nothing was written the form

@@ -1,6 +1,7 @@
-// Stand-in for ClickOnce (System.Deployment.Application), which Mono does not have: this program
+// Stand-in for ClickOnce (System.Deployment.Application), which Mono does not have. The program
 // is never network deployed here, so a check for updates reports that it is not a ClickOnce
-// application. Only the members that alvalinClsMiscellaneous.InstallUpdateSyncWithInfo calls.
+// application. It holds only the members that alvalinClsMiscellaneous.InstallUpdateSyncWithInfo
+// calls.
 using System;
 
 namespace System.Deployment.Application
@@ -24,17 +25,12 @@ namespace System.Deployment.Application
         public Version MinimumRequiredVersion => null;
     }
 
-    public class DeploymentException : SystemException
-    {
-        public DeploymentException(string tMessage) : base(tMessage) { }
-    }
-
-    public class DeploymentDownloadException : DeploymentException
+    public class DeploymentDownloadException : Exception
     {
         public DeploymentDownloadException(string tMessage) : base(tMessage) { }
     }
 
-    public class InvalidDeploymentException : DeploymentException
+    public class InvalidDeploymentException : Exception
     {
         public InvalidDeploymentException(string tMessage) : base(tMessage) { }
     }

@@ -81,7 +81,6 @@ namespace lanviVio
 
             tB.Dispose();
             tFont.Dispose();
-            g.Dispose();
         }
 
         private void PopulateDropDown(ComboBox cb)

@@ -77,7 +77,6 @@ namespace lanviVio
             // there is an item to draw or you will get an error.
             if (e.Index < 0)
             {
-                g.Dispose();
                 return;
             }
 
@@ -106,7 +105,6 @@ namespace lanviVio
 
             // Cleanup
             aBrush.Dispose();
-            g.Dispose();
         }
 
         ~alvalinClsComboBoxKnownColors()

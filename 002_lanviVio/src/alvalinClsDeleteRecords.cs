@@ -18,6 +18,8 @@ namespace lanviVio
         private string m_tDBPath;
         private string m_tTableName;
         private ArrayList m_alIDs;
+        // Rows deleted so far by the running delete.
+        public int m_iRecordsDeleted = 0;
 
         public event delDeleteRecordsProgress EventDeleteRecordsProgress;
         public delegate void delDeleteRecordsProgress(int iPercentComplete);
@@ -100,6 +102,9 @@ namespace lanviVio
                     // goes through ToSqlLiteral, so neither can end the statement early.
                     cmd.CommandText = "DELETE FROM \"" + tTableName.Replace("\"", "\"\"") + "\" WHERE ID IN (" + tIDs + ")";
                     iRecords = iRecords + cmd.ExecuteNonQuery();
+                    // Kept after each batch, before any event is raised, so the form reads the
+                    // count so far from its handlers.
+                    m_iRecordsDeleted = iRecords;
 
                     // Progress is the share of finished groups rounded down, e.g. 3 of 7 gives 42;
                     // the last group always gives 100.

@@ -18,9 +18,10 @@ namespace lanviVio
             {
                 frmDeleteItems frmDel = new frmDeleteItems(alIDs, tDBPath, tTableName);
                 frmDel.ShowDialog(frm);
+                iTotalRows = frmDel.m_iRowsDeleted;
             }
 
-            // The row count is not collected here, so this always returns 0.
+            // Cancel at the confirmation leaves the count at 0.
             return iTotalRows;
         }
 

@@ -7,11 +7,21 @@ using Minimizer;
 
 namespace Tests
 {
+    /// <summary>Calls back into the test from inside a SQLite statement, e.g. from a trigger.</summary>
+    [SQLiteFunction(Name = "test_hook", Arguments = 0, FuncType = FunctionType.Scalar)]
+    public class HookFunction : SQLiteFunction
+    {
+        public static Action Hook;
+        public override object Invoke(object[] args) { Hook?.Invoke(); return null; }
+    }
+
     /// <summary>A Minimizer database made from the shipped schema in a temporary folder.</summary>
     sealed class Db : IDisposable
     {
         public readonly string Dir = Path.Combine(Path.GetTempPath(), "MinimizerTests_" + Guid.NewGuid().ToString("N"));
         public readonly string File;
+
+        static Db() => SQLiteFunction.RegisterFunction(typeof(HookFunction));
 
         public Db()
         {

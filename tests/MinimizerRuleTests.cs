@@ -12,20 +12,9 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>Calls back into the test from inside a SQLite statement, e.g. from a trigger.</summary>
-    [SQLiteFunction(Name = "test_hook", Arguments = 0, FuncType = FunctionType.Scalar)]
-    public class HookFunction : SQLiteFunction
-    {
-        public static Action Hook;
-        static HookFunction() { }
-        public override object Invoke(object[] args) { Hook?.Invoke(); return null; }
-    }
-
     /// <summary>The rules, branches and error paths Minimizer's jobs rest on.</summary>
     public class MinimizerRuleTests
     {
-        static MinimizerRuleTests() => SQLiteFunction.RegisterFunction(typeof(HookFunction));
-
         static void Ok(Form f) => UI.Click(f, "btOk");
 
         [Theory]

@@ -12,6 +12,21 @@ using Xunit;
 
 namespace Tests
 {
+    /// <summary>A registry subkey of the test's own under HKCU, deleted afterwards.</summary>
+    sealed class RegKey : IDisposable
+    {
+        const string Parent = @"Software\lanviVioTests";
+        public readonly string Path = Parent + @"\" + Guid.NewGuid().ToString("N");
+
+        public void Dispose()
+        {
+            var hkcu = Microsoft.Win32.Registry.CurrentUser;
+            hkcu.DeleteSubKeyTree(Path, false);
+            using (var k = hkcu.OpenSubKey(Parent)) if (k == null || k.SubKeyCount > 0) return;
+            hkcu.DeleteSubKey(Parent, false);
+        }
+    }
+
     /// <summary>
     /// Runs test bodies on one STA thread, answers the modal dialogs they open, and pumps messages
     /// while background work reports back through Control.Invoke.

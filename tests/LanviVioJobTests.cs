@@ -135,35 +135,41 @@ namespace Tests
                 Host(dgv);
                 var menu = new alvalinClsDataGridViewColumnVisibilityMenu(key.Path, "Grid", dgv, "A", "B");
 
-                // A right click on B's header swaps in the column menu. Mono's grid raises no
+                // A right click on a header swaps in the column menu. Mono's grid raises no
                 // CellMouseDown for header cells, so the grid's handler is called as .NET would.
-                UI.Call(menu, "M_dgv_CellMouseDown", dgv, new DataGridViewCellMouseEventArgs(1, -1, 5, 5, new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0)));
-                ContextMenuStrip cms = dgv.ContextMenuStrip;
-                Assert.NotSame(cmsDefault, cms);
+                Func<int, ContextMenuStrip> open = iColumn =>
+                {
+                    UI.Call(menu, "M_dgv_CellMouseDown", dgv, new DataGridViewCellMouseEventArgs(iColumn, -1, 5, 5, new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0)));
+                    Assert.NotSame(cmsDefault, dgv.ContextMenuStrip);
+                    dgv.ContextMenuStrip.Show(dgv, Point.Empty);
+                    return dgv.ContextMenuStrip;
+                };
+                ContextMenuStrip cms = open(1);
                 Assert.Equal(new[] { "A", "B" }, cms.Items.OfType<ToolStripMenuItem>().Where(i => i.CheckOnClick).Select(i => i.Name));
-                cms.Show(dgv, Point.Empty);
                 ((ToolStripMenuItem)cms.Items["B"]).PerformClick();
                 Assert.False(dgv.Columns["B"].Visible);
+                cms.Close();                                                        // saves the visibility
+                Assert.Same(cmsDefault, dgv.ContextMenuStrip);
 
+                cms = open(0);
                 UI.Dialogs(((ToolStripMenuItem)cms.Items["Style"]).PerformClick, f =>
                 {
                     Assert.IsType<frmDataGridViewColumnStyleSettings>(f);
-                    Assert.Equal("B", UI.Get<ComboBox>(f, "cbColumn").Text);
+                    Assert.Equal("A", UI.Get<ComboBox>(f, "cbColumn").Text);
                     foreach (var p in new[] { Tuple.Create("cbForeColor", "Red"), Tuple.Create("cbAltBackColor", "Yellow") })
                     {
                         ComboBox cb = UI.Get<ComboBox>(f, p.Item1);
                         cb.SelectedIndex = cb.FindStringExact(p.Item2);
                     }
-                    UI.Click(f, "btOk");
+                    UI.Click(f, "btOk");                                            // saves the style
                 });
                 cms.Close();
-                Assert.Same(cmsDefault, dgv.ContextMenuStrip);
 
                 DataGridView dgv2 = Grid(new[] { "A", "B", "C" }, "1,2,3");
                 Host(dgv2);
                 new alvalinClsDataGridViewColumnVisibilityMenu(key.Path, "Grid", dgv2, "A", "B");
                 Assert.Equal(new[] { true, false, true }, dgv2.Columns.Cast<DataGridViewColumn>().Select(c => c.Visible));
-                Assert.Equal(Color.Red, dgv2.Columns["B"].DefaultCellStyle.ForeColor);
+                Assert.Equal(Color.Red, dgv2.Columns["A"].DefaultCellStyle.ForeColor);
                 Assert.Equal(Color.Yellow, dgv2.AlternatingRowsDefaultCellStyle.BackColor);
             }
         });
@@ -262,7 +268,7 @@ namespace Tests
             Host(dgv);
             DataTable dt = Table(5);
             dgv.DataSource = new DataView(dt);
-            dgv.CurrentCell = dgv[1, 1];
+            dgv.CurrentCell = dgv[1, 0];
 
             alvalinClsDataGridViewMethods.RefreshDataGridView(dgv, () => dgv.DataSource = new DataView(dt, "ID > 2", "ID DESC", DataViewRowState.CurrentRows), "ID", 4L);
             Assert.Equal(4L, dgv.CurrentRow.Cells["ID"].Value);

@@ -161,6 +161,7 @@ namespace Tests
                 if (tCase == "failed")
                 {
                     db.Exec("CREATE TRIGGER keep BEFORE DELETE ON tblClients BEGIN SELECT RAISE(ABORT, 'kept by trigger'); END");
+                    handlers.Add(f => Assert.IsType<frmDeleteItems>(f));             // closes itself once the error is answered
                     handlers.Add(UI.Answer(DialogResult.OK, texts));
                 }
                 if (tCase == "cancelled")

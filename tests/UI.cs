@@ -50,9 +50,15 @@ namespace Tests
             t.Start();
         }
 
-        /// <summary>Runs body on the UI thread, then disposes every form it left open.</summary>
+        static volatile string s_tStuck;
+
+        /// <summary>
+        /// Runs body on the UI thread, then disposes every form it left open. Once a body has timed
+        /// out, the following ones fail at once until it ends, so a hang costs one timeout.
+        /// </summary>
         public static void Run(Action body, int iSeconds = 90)
         {
+            if (s_tStuck != null) throw new InvalidOperationException("The UI thread is still stuck in " + s_tStuck);
             Exception error = null;
             var done = new ManualResetEventSlim();
             s_work.Add(() =>
@@ -61,46 +67,66 @@ namespace Tests
                 catch (Exception ex) { error = ex; }
                 finally
                 {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
+                    DisposeForms();
                     done.Set();
+                    s_tStuck = null;
                 }
             });
-            if (!done.Wait(iSeconds * 1000)) throw new TimeoutException("UI work did not finish in " + iSeconds + " s");
+            if (!done.Wait(iSeconds * 1000))
+            {
+                s_tStuck = body.Method.Name;
+                throw new TimeoutException("UI work did not finish in " + iSeconds + " s");
+            }
             if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
+        }
+
+        /// <summary>Disposes every open form, closing any message box that disposing them shows.</summary>
+        public static void DisposeForms()
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.Modal && x.Visible).ToList()) f.Close(); };
+            timer.Start();
+            try { foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose(); }
+            finally { timer.Stop(); timer.Dispose(); }
         }
 
         /// <summary>
         /// Runs action; each modal form it opens goes, in order, to the next handler, which runs
-        /// inside that form's message loop and must close it. A modal form left without a handler
-        /// is closed after a few seconds and fails the test, as does a handler left unused.
+        /// inside that form's message loop and must close it. A modal form that has no handler, or
+        /// that its handler left open, is closed after a few seconds and fails the test, as does a
+        /// handler left unused.
         /// </summary>
         public static void Dialogs(Action action, params Action<Form>[] handlers)
         {
-            var seen = new HashSet<Form>();
+            var before = new HashSet<Form>(Application.OpenForms.Cast<Form>());    // e.g. the dialog an outer handler runs in
+            var handled = new HashSet<Form>();
+            var since = new Dictionary<Form, DateTime>();                       // handler returned, or none was left
             var errors = new List<string>();
             int iNext = 0;
-            DateTime? dtOrphan = null;
             var timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Modal && x.Visible && !seen.Contains(x));
-                if (f == null) { dtOrphan = null; return; }
-                if (iNext < handlers.Length)
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.Modal && x.Visible && !before.Contains(x)).ToList())
                 {
-                    seen.Add(f);
-                    Action<Form> h = handlers[iNext++];
-                    f.BeginInvoke((Action)(() =>
+                    DateTime dt;
+                    if (!handled.Contains(f) && !since.ContainsKey(f))
                     {
-                        try { h(f); }
-                        catch (Exception ex) { errors.Add(ex.ToString()); if (!f.IsDisposed) f.Close(); }
-                    }));
-                }
-                else if (dtOrphan == null) dtOrphan = DateTime.Now;
-                else if ((DateTime.Now - dtOrphan.Value).TotalSeconds > 5)
-                {
-                    seen.Add(f);
-                    errors.Add("Unexpected dialog " + f.GetType().Name + ": " + Text(f));
-                    f.Close();
+                        if (iNext == handlers.Length) { since[f] = DateTime.Now; continue; }
+                        handled.Add(f);
+                        Action<Form> h = handlers[iNext++];
+                        f.BeginInvoke((Action)(() =>
+                        {
+                            try { h(f); }
+                            catch (Exception ex) { errors.Add(ex.ToString()); }
+                            since[f] = DateTime.Now;
+                        }));
+                    }
+                    else if (since.TryGetValue(f, out dt) && dt < DateTime.Now.AddSeconds(-5))
+                    {
+                        since[f] = DateTime.MaxValue;
+                        errors.Add((handled.Contains(f) ? "Dialog left open: " : "Unexpected dialog: ") + f.GetType().Name + ": " + Text(f));
+                        f.Close();
+                    }
                 }
             };
             timer.Start();

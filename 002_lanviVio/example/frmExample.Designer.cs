@@ -2,8 +2,15 @@ namespace lanviVioExample
 {
     partial class frmExample
     {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
         private System.ComponentModel.IContainer components = null;
 
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
@@ -13,6 +20,12 @@ namespace lanviVioExample
             base.Dispose(disposing);
         }
 
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
         private void InitializeComponent()
         {
             this.lbCurrency = new System.Windows.Forms.Label();
@@ -109,7 +122,10 @@ namespace lanviVioExample
             this.ssStatus.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
+
         }
+
+        #endregion
 
         private System.Windows.Forms.Label lbCurrency;
         private System.Windows.Forms.TextBox tbCurrency;

@@ -218,7 +218,7 @@ namespace Minimizer
 			switch (m_tType)
 			{
 				case "Single":
-					foreach (int iCheckedIndex in clSelection.CheckedIndices)
+					foreach (int iCheckedIndex in clSelection.CheckedIndices.Cast<int>().ToArray())
 					{
 						bSuppressItemCheckEvent = true;
 						clSelection.SetItemChecked(iCheckedIndex, false);

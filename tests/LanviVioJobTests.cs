@@ -7,13 +7,31 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using lanviVio;
+using lanviVioExample;
+using Minimizer;
 using Xunit;
 
 namespace Tests
 {
-    /// <summary>One test per lanviVio job (shared/JOBS.md), used as a program uses the library.</summary>
+    /// <summary>
+    /// One test per lanviVio job (shared/JOBS.md): through the example's frmExample where it joins
+    /// the job, else as a program calls the library.
+    /// </summary>
     public class LanviVioJobTests
     {
+        /// <summary>The example's window, shown, so its Load has joined the helpers to its grid.</summary>
+        static frmExample Example(out DataGridView dgv)
+        {
+            var ex = new frmExample();
+            ex.Show();
+            Application.DoEvents();
+            dgv = UI.Get<DataGridView>(ex, "dgvItems");
+            return ex;
+        }
+
+        static string Selected(DataGridView dgv) =>
+            string.Join(",", dgv.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index).OrderBy(i => i));
+
         /// <summary>A shown form holding the controls, as a program's window would.</summary>
         internal static Form Host(params Control[] controls)
         {
@@ -127,35 +145,36 @@ namespace Tests
         [Fact]
         public void Job04_ColumnMenu_HidesColumnsStylesAndRestoresFromRegistry() => UI.Run(() =>
         {
-            using (var key = new RegKey())
+            const string tSub = @"Software\lanviVioExample";                     // the example's own subkey
+            Action clear = () => { using (var k = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(tSub)) foreach (string n in k.GetValueNames()) k.DeleteValue(n); };
+            clear();
+            try
             {
-                DataGridView dgv = Grid(new[] { "A", "B", "C" }, "1,2,3");
-                var cmsDefault = new ContextMenuStrip();
-                dgv.ContextMenuStrip = cmsDefault;
-                Host(dgv);
-                var menu = new alvalinClsDataGridViewColumnVisibilityMenu(key.Path, "Grid", dgv, "A", "B");
-
+                DataGridView dgv;
+                frmExample ex = Example(out dgv);
+                var menu = UI.Get<alvalinClsDataGridViewColumnVisibilityMenu>(ex, "m_objColumnMenu");
                 // A right click on a header swaps in the column menu. Mono's grid raises no
                 // CellMouseDown for header cells, so the grid's handler is called as .NET would.
                 Func<int, ContextMenuStrip> open = iColumn =>
                 {
+                    ContextMenuStrip cmsDefault = dgv.ContextMenuStrip;
                     UI.Call(menu, "M_dgv_CellMouseDown", dgv, new DataGridViewCellMouseEventArgs(iColumn, -1, 5, 5, new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0)));
                     Assert.NotSame(cmsDefault, dgv.ContextMenuStrip);
                     dgv.ContextMenuStrip.Show(dgv, Point.Empty);
                     return dgv.ContextMenuStrip;
                 };
-                ContextMenuStrip cms = open(1);
-                Assert.Equal(new[] { "A", "B" }, cms.Items.OfType<ToolStripMenuItem>().Where(i => i.CheckOnClick).Select(i => i.Name));
-                ((ToolStripMenuItem)cms.Items["B"]).PerformClick();
-                Assert.False(dgv.Columns["B"].Visible);
+                ContextMenuStrip cms = open(3);
+                Assert.Equal(new[] { "ID", "Name", "Group", "Price" }, cms.Items.OfType<ToolStripMenuItem>().Where(i => i.CheckOnClick).Select(i => i.Name));
+                ((ToolStripMenuItem)cms.Items["Price"]).PerformClick();
+                Assert.False(dgv.Columns["Price"].Visible);
                 cms.Close();                                                        // saves the visibility
-                Assert.Same(cmsDefault, dgv.ContextMenuStrip);
+                Assert.Null(dgv.ContextMenuStrip);
 
-                cms = open(0);
+                cms = open(1);
                 UI.Dialogs(((ToolStripMenuItem)cms.Items["Style"]).PerformClick, f =>
                 {
                     Assert.IsType<frmDataGridViewColumnStyleSettings>(f);
-                    Assert.Equal("A", UI.Get<ComboBox>(f, "cbColumn").Text);
+                    Assert.Equal("Name", UI.Get<ComboBox>(f, "cbColumn").Text);
                     foreach (var p in new[] { Tuple.Create("cbForeColor", "Red"), Tuple.Create("cbAltBackColor", "Yellow") })
                     {
                         ComboBox cb = UI.Get<ComboBox>(f, p.Item1);
@@ -164,101 +183,97 @@ namespace Tests
                     UI.Click(f, "btOk");                                            // saves the style
                 });
                 cms.Close();
+                ex.Dispose();
 
-                DataGridView dgv2 = Grid(new[] { "A", "B", "C" }, "1,2,3");
-                Host(dgv2);
-                new alvalinClsDataGridViewColumnVisibilityMenu(key.Path, "Grid", dgv2, "A", "B");
-                Assert.Equal(new[] { true, false, true }, dgv2.Columns.Cast<DataGridViewColumn>().Select(c => c.Visible));
-                Assert.Equal(Color.Red, dgv2.Columns["A"].DefaultCellStyle.ForeColor);
-                Assert.Equal(Color.Yellow, dgv2.AlternatingRowsDefaultCellStyle.BackColor);
+                Example(out dgv);
+                Assert.Equal(new[] { true, true, true, false }, dgv.Columns.Cast<DataGridViewColumn>().Select(c => c.Visible));
+                Assert.Equal(Color.Red, dgv.Columns["Name"].DefaultCellStyle.ForeColor);
+                Assert.Equal(Color.Yellow, dgv.AlternatingRowsDefaultCellStyle.BackColor);
+            }
+            finally
+            {
+                clear();
+                bool bEmpty;
+                using (var k = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(tSub)) bEmpty = k.SubKeyCount == 0;
+                if (bEmpty) Microsoft.Win32.Registry.CurrentUser.DeleteSubKey(tSub, false);
             }
         });
 
-        [Theory]
-        [InlineData(enMsgType.eMsgNull, true, false, false)]
-        [InlineData(enMsgType.Information, false, true, false)]
-        public void Job05_EmptyGridMessage_ShowsByType(enMsgType eType, bool bUnbound, bool bBoundEmpty, bool bBoundWithRows) => UI.Run(() =>
+        [Fact]
+        public void Job05_EmptyGridMessage_ShownWhileThereIsNothingToShow() => UI.Run(() =>
         {
-            var dgv = new DataGridView { AllowUserToAddRows = false, Height = 300 };
-            Host(dgv);
-            new alvalinClsDataGridViewMessage(dgv, "Nothing here", new Bitmap(16, 16), eType);
-            Label lb = dgv.Controls.OfType<Label>().Single(l => l.Text == "Nothing here");
-            PictureBox pb = dgv.Controls.OfType<PictureBox>().Single();
-            Assert.Equal(bUnbound, lb.Visible && pb.Visible);
-            DataTable dt = Table(0);
-            dgv.DataSource = dt;
-            Assert.Equal(bBoundEmpty, lb.Visible && pb.Visible);
-            dgv.DataSource = Table(1);                                           // rebound, as frmUDFDefs refills it
-            Assert.Equal(bBoundWithRows, lb.Visible || pb.Visible);
+            Func<DataGridView, string, bool> shown = (g, t) => g.Controls.OfType<Label>().Single(l => l.Text == t).Visible;
+            DataGridView dgv;
+            Example(out dgv);                                                       // eMsgNull: while there is no data source
+            Assert.False(shown(dgv, "No items to show."));
+            object src = dgv.DataSource;
+            dgv.DataSource = null;
+            Assert.True(shown(dgv, "No items to show."));
+            dgv.DataSource = src;
+            Assert.False(shown(dgv, "No items to show."));
+
+            using (var db = new Db())                                               // Information: while the bound grid is empty
+            {
+                frmMain frm = db.Main();
+                UI.Dialogs(frm.udfDefsToolStripMenuItem.PerformClick, f =>
+                {
+                    var defs = (frmUDFDefs)f;
+                    const string t = "Right Mouse Click to 'Add' Definition.";
+                    Assert.True(shown(defs.dgvUDFDefs, t));
+                    UI.Dialogs(UI.Get<ToolStripMenuItem>(defs, "AddTextFieldToolStripMenuItem2").PerformClick, g =>
+                    {
+                        ((frmUDFDef)g).tbName.Text = "F";
+                        UI.Click(g, "btOk");
+                    });
+                    Assert.False(shown(defs.dgvUDFDefs, t));
+                    UI.Click(defs, "btnClose");
+                });
+            }
         });
 
         [Fact]
         public void Job06_GroupSelection_SelectsTheWholeGroupOnSelectAndClick() => UI.Run(() =>
         {
-            DataGridView dgv = Grid(new[] { "Grp" }, "A", "A", "B", "B", "B", "C");
-            Host(dgv);
-            var gs = new alvalinClsDataGridViewGroupSelection(dgv, "Grp", Color.LightGray);
+            DataGridView dgv;
+            frmExample ex = Example(out dgv);                                       // Fruit 0-2, Vegetable 3-4, Dairy 5-7
+            var gs = UI.Get<alvalinClsDataGridViewGroupSelection>(ex, "m_objGroupSelection");
             Assert.Equal(3, gs.UpdateGroupIndexes());
-            Func<int[]> selected = () => dgv.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index).OrderBy(i => i).ToArray();
-
-            Assert.Equal(3, gs.SelectGroup(3));
-            Assert.Equal(new[] { 2, 3, 4 }, selected());
-
-            dgv.CurrentCell = dgv[0, 1];
+            Assert.Equal(3, gs.SelectGroup(6));
+            Assert.Equal("5,6,7", Selected(dgv));
+            dgv.CurrentCell = dgv[1, 4];
             UI.Call(dgv, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 30, 0));
-            Assert.Equal(new[] { 0, 1 }, selected());
-        });
-
-        [Fact(Skip = "lanviVio fault under Mono: its DataGridView ignores e.Handled and moves and reselects one more row after KeyDown")]
-        public void GroupSelection_ArrowKeys_MoveByWholeGroups() => UI.Run(() =>
-        {
-            DataGridView dgv = Grid(new[] { "Grp" }, "A", "A", "B", "C", "C");
-            Host(dgv);
-            new alvalinClsDataGridViewGroupSelection(dgv, "Grp", Color.LightGray);
-            dgv.CurrentCell = dgv[0, 0];
-            foreach (var k in new[] { Tuple.Create(Keys.Down, "2"), Tuple.Create(Keys.Down, "3,4"), Tuple.Create(Keys.Up, "2") })
-            {
-                UI.Call(dgv, "OnKeyDown", new KeyEventArgs(k.Item1));
-                Assert.Equal(k.Item2, string.Join(",", dgv.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index).OrderBy(i => i)));
-            }
+            Assert.Equal("3,4", Selected(dgv));
         });
 
         [Theory]
-        [InlineData(false, "bl", 2)]
-        [InlineData(false, "bx", 1)]                                            // x matches nothing and is dropped
-        [InlineData(false, "bl\b", 1)]                                          // backspace searches again from the top
-        [InlineData(true, "rr", 2)]
-        public void Job07_TypeToSearch_MovesToTheFirstMatch(bool bAnyPosition, string tKeys, int iRow) => UI.Run(() =>
+        [InlineData("ched", 5, "Name")]
+        [InlineData("chedx", 5, "Name")]                                        // x matches nothing and is dropped
+        [InlineData("ched\b", 2, "Name")]                                      // backspace searches again from the top
+        [InlineData("veg", 3, "Group")]
+        [InlineData("rot", 3, "Name")]                                          // inside a word
+        public void Job07_TypeToSearch_MovesToTheFirstMatch(string tKeys, int iRow, string tColumn) => UI.Run(() =>
         {
-            DataGridView dgv = Grid(new[] { "Name", "Note" }, "apple,berry", "banana,x", "blueberry,y");
-            Host(dgv);
-            new alvalinClsDataGridViewTextHighlighter(dgv, bAnyPosition, "Name");
+            DataGridView dgv;
+            Example(out dgv);                                                       // any position, in Name and Group
             foreach (char c in tKeys) UI.Call(dgv, "OnKeyPress", new KeyPressEventArgs(c));
             Assert.Equal(iRow, dgv.CurrentCell.RowIndex);
-            Assert.Equal("Name", dgv.CurrentCell.OwningColumn.Name);
+            Assert.Equal(tColumn, dgv.CurrentCell.OwningColumn.Name);
         });
 
         [Fact]
         public void Job08_StatusEvents_ReportCountsSelectionAndCurrentRow() => UI.Run(() =>
         {
-            var dgv = new DataGridView { AllowUserToAddRows = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect, Height = 300 };
-            Host(dgv);
-            var se = new alvalinClsDataGridViewStatusEvents(dgv);
-            var log = new List<string>();
-            se.RowCountDisplayedChanged += (d, t) => log.Add("rows " + d + "/" + t);
-            se.RowCountSelectedChanged += n => log.Add("selected " + n);
-            se.CurrentRowChanged += r => log.Add("current " + r);
-
-            dgv.DataSource = new DataView(Table(5), "ID > 2", "ID", DataViewRowState.CurrentRows);
-            Application.DoEvents();
-            Assert.Equal("rows 3/5", log.Last(s => s.StartsWith("rows")));
+            DataGridView dgv;
+            frmExample ex = Example(out dgv);
+            ToolStripStatusLabel tssl = UI.Get<ToolStripStatusLabel>(ex, "tsslStatus");
+            Assert.StartsWith("Rows 8 of 8", tssl.Text);
             dgv.ClearSelection();
-            dgv.Rows[0].Selected = dgv.Rows[2].Selected = true;
-            Assert.Equal("selected 2", log.Last(s => s.StartsWith("selected")));
-            dgv.CurrentCell = dgv[1, 1];
-            Assert.Equal("current 2", log.Last(s => s.StartsWith("current")));
-            dgv.DataSource = null;
-            Assert.Equal("rows 0/0", log.Last(s => s.StartsWith("rows")));
+            dgv.Rows[1].Selected = dgv.Rows[6].Selected = true;
+            Assert.Contains("Selected 2", tssl.Text);
+            dgv.CurrentCell = dgv[1, 3];
+            Assert.EndsWith("Current row 4", tssl.Text);
+            dgv.DataSource = new DataView(((DataView)dgv.DataSource).Table, "Group = 'Dairy'", "", DataViewRowState.CurrentRows);
+            Assert.StartsWith("Rows 3 of 8", tssl.Text);
         });
 
         [Fact]
@@ -284,15 +299,15 @@ namespace Tests
         [Fact]
         public void Job10_CurrencyAndPercentBoxes_FormatParseAndEdit() => UI.Run(() =>
         {
-            TextBox tbCur = new TextBox(), tbPct = new TextBox();
-            var bt = new Button();
-            Host(tbCur, tbPct, bt).ActiveControl = bt;                             // neither box has the focus
-            var cur = new alvalinClsCurrencyTextBoxExt(tbCur, 2, "1234.5");
-            var pct = new alvalinClsPercentTextBoxExt(tbPct, 1, "0.125");
+            DataGridView dgv;
+            frmExample ex = Example(out dgv);                                       // the grid has the focus
+            TextBox tbCur = UI.Get<TextBox>(ex, "tbCurrency"), tbPct = UI.Get<TextBox>(ex, "tbPercent");
+            var cur = UI.Get<alvalinClsCurrencyTextBoxExt>(ex, "m_objCurrency");
+            var pct = UI.Get<alvalinClsPercentTextBoxExt>(ex, "m_objPercent");
             Assert.Equal((1234.5).ToString("C2"), tbCur.Text);
             Assert.Equal(1234.5, cur.CurrencyDoubleValue);
             Assert.Equal("1,234.50", cur.CurrencyInvariantDoubleValue);
-            Assert.Equal((0.125).ToString("P1"), tbPct.Text);
+            Assert.Equal((0.125).ToString("P2"), tbPct.Text);
             Assert.Equal(0.125, pct.PercentDoubleValue);
 
             UI.Call(tbCur, "OnEnter", EventArgs.Empty);                         // editing shows the bare number
@@ -309,7 +324,7 @@ namespace Tests
             Assert.Equal((100.0).ToString("C2"), tbCur.Text);
             Assert.Equal(99.999, cur.CurrencyDoubleValue);
             Assert.Equal(0.075, pct.PercentDoubleValue, 10);
-            Assert.Equal((0.075).ToString("P1"), tbPct.Text);
+            Assert.Equal((0.075).ToString("P2"), tbPct.Text);
         });
 
         [Fact]

@@ -192,5 +192,29 @@ namespace Tests
             Assert.Equal(iSelected.Length, gs.SelectGroup(iRow));
             Assert.Equal(iSelected, dgv.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index).OrderBy(i => i));
         });
+
+        [Fact(Skip = "lanviVio fault under Mono: its DataGridView ignores e.Handled and moves and reselects one more row after KeyDown")]
+        public void GroupSelection_ArrowKeys_MoveByWholeGroups() => UI.Run(() =>
+        {
+            DataGridView dgv = LanviVioJobTests.Grid(new[] { "Grp" }, "A", "A", "B", "C", "C");
+            LanviVioJobTests.Host(dgv);
+            new alvalinClsDataGridViewGroupSelection(dgv, "Grp", Color.LightGray);
+            dgv.CurrentCell = dgv[0, 0];
+            foreach (var k in new[] { Tuple.Create(Keys.Down, "2"), Tuple.Create(Keys.Down, "3,4"), Tuple.Create(Keys.Up, "2") })
+            {
+                UI.Call(dgv, "OnKeyDown", new KeyEventArgs(k.Item1));
+                Assert.Equal(k.Item2, string.Join(",", dgv.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index).OrderBy(i => i)));
+            }
+        });
+
+        [Fact]
+        public void TypeToSearch_FromTheStartOnly_IgnoresMatchesInside() => UI.Run(() =>
+        {
+            DataGridView dgv = LanviVioJobTests.Grid(new[] { "Name" }, "apple", "banana", "blueberry");
+            LanviVioJobTests.Host(dgv);
+            new alvalinClsDataGridViewTextHighlighter(dgv, false);                 // no names: every text column
+            foreach (char c in "be") UI.Call(dgv, "OnKeyPress", new KeyPressEventArgs(c));
+            Assert.Equal(1, dgv.CurrentCell.RowIndex);                          // "be" only inside blueberry: e dropped
+        });
     }
 }

@@ -64,7 +64,7 @@ namespace Tests
 
         public void Dispose()
         {
-            UI.DisposeForms();                                                   // while the database they use still exists
+            UI.DisposeForms();  // while the database they use still exists
             SQLiteConnection.ClearAllPools();
             try { Directory.Delete(Dir, true); } catch (IOException) { }
         }

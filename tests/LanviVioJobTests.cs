@@ -145,7 +145,7 @@ namespace Tests
         [Fact]
         public void Job04_ColumnMenu_HidesColumnsStylesAndRestoresFromRegistry() => UI.Run(() =>
         {
-            const string tSub = @"Software\lanviVioExample";                     // the example's own subkey
+            const string tSub = @"Software\lanviVioExample";  // the example's own subkey
             Action clear = () => { using (var k = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(tSub)) foreach (string n in k.GetValueNames()) k.DeleteValue(n); };
             clear();
             try
@@ -167,7 +167,7 @@ namespace Tests
                 Assert.Equal(new[] { "ID", "Name", "Group", "Price" }, cms.Items.OfType<ToolStripMenuItem>().Where(i => i.CheckOnClick).Select(i => i.Name));
                 ((ToolStripMenuItem)cms.Items["Price"]).PerformClick();
                 Assert.False(dgv.Columns["Price"].Visible);
-                cms.Close();                                                        // saves the visibility
+                cms.Close();  // saves the visibility
                 Assert.Null(dgv.ContextMenuStrip);
 
                 cms = open(1);
@@ -180,7 +180,7 @@ namespace Tests
                         ComboBox cb = UI.Get<ComboBox>(f, p.Item1);
                         cb.SelectedIndex = cb.FindStringExact(p.Item2);
                     }
-                    UI.Click(f, "btOk");                                            // saves the style
+                    UI.Click(f, "btOk");  // saves the style
                 });
                 cms.Close();
                 ex.Dispose();
@@ -204,7 +204,7 @@ namespace Tests
         {
             Func<DataGridView, string, bool> shown = (g, t) => g.Controls.OfType<Label>().Single(l => l.Text == t).Visible;
             DataGridView dgv;
-            Example(out dgv);                                                       // eMsgNull: while there is no data source
+            Example(out dgv);  // eMsgNull: while there is no data source
             Assert.False(shown(dgv, "No items to show."));
             object src = dgv.DataSource;
             dgv.DataSource = null;
@@ -212,7 +212,7 @@ namespace Tests
             dgv.DataSource = src;
             Assert.False(shown(dgv, "No items to show."));
 
-            using (var db = new Db())                                               // Information: while the bound grid is empty
+            using (var db = new Db())  // Information: while the bound grid is empty
             {
                 frmMain frm = db.Main();
                 UI.Dialogs(frm.udfDefsToolStripMenuItem.PerformClick, f =>
@@ -235,7 +235,7 @@ namespace Tests
         public void Job06_GroupSelection_SelectsTheWholeGroupOnSelectAndClick() => UI.Run(() =>
         {
             DataGridView dgv;
-            frmExample ex = Example(out dgv);                                       // Fruit 0-2, Vegetable 3-4, Dairy 5-7
+            frmExample ex = Example(out dgv);  // Fruit 0-2, Vegetable 3-4, Dairy 5-7
             var gs = UI.Get<alvalinClsDataGridViewGroupSelection>(ex, "m_objGroupSelection");
             Assert.Equal(3, gs.UpdateGroupIndexes());
             Assert.Equal(3, gs.SelectGroup(6));
@@ -247,14 +247,14 @@ namespace Tests
 
         [Theory]
         [InlineData("ched", 5, "Name")]
-        [InlineData("chedx", 5, "Name")]                                        // x matches nothing and is dropped
-        [InlineData("ched\b", 2, "Name")]                                      // backspace searches again from the top
+        [InlineData("chedx", 5, "Name")]  // x matches nothing and is dropped
+        [InlineData("ched\b", 2, "Name")]  // backspace searches again from the top
         [InlineData("veg", 3, "Group")]
-        [InlineData("rot", 3, "Name")]                                          // inside a word
+        [InlineData("rot", 3, "Name")]  // inside a word
         public void Job07_TypeToSearch_MovesToTheFirstMatch(string tKeys, int iRow, string tColumn) => UI.Run(() =>
         {
             DataGridView dgv;
-            Example(out dgv);                                                       // any position, in Name and Group
+            Example(out dgv);  // any position, in Name and Group
             foreach (char c in tKeys) UI.Call(dgv, "OnKeyPress", new KeyPressEventArgs(c));
             Assert.Equal(iRow, dgv.CurrentCell.RowIndex);
             Assert.Equal(tColumn, dgv.CurrentCell.OwningColumn.Name);
@@ -300,7 +300,7 @@ namespace Tests
         public void Job10_CurrencyAndPercentBoxes_FormatParseAndEdit() => UI.Run(() =>
         {
             DataGridView dgv;
-            frmExample ex = Example(out dgv);                                       // the grid has the focus
+            frmExample ex = Example(out dgv);  // the grid has the focus
             TextBox tbCur = UI.Get<TextBox>(ex, "tbCurrency"), tbPct = UI.Get<TextBox>(ex, "tbPercent");
             var cur = UI.Get<alvalinClsCurrencyTextBoxExt>(ex, "m_objCurrency");
             var pct = UI.Get<alvalinClsPercentTextBoxExt>(ex, "m_objPercent");
@@ -310,12 +310,12 @@ namespace Tests
             Assert.Equal((0.125).ToString("P2"), tbPct.Text);
             Assert.Equal(0.125, pct.PercentDoubleValue);
 
-            UI.Call(tbCur, "OnEnter", EventArgs.Empty);                         // editing shows the bare number
+            UI.Call(tbCur, "OnEnter", EventArgs.Empty);  // editing shows the bare number
             Assert.Equal("1234.50", tbCur.Text);
             UI.Call(tbPct, "OnEnter", EventArgs.Empty);
             Assert.Equal("0.125", tbPct.Text);
 
-            foreach (TextBox tb in new[] { tbCur, tbPct })                       // typed text waits for validation
+            foreach (TextBox tb in new[] { tbCur, tbPct })  // typed text waits for validation
             {
                 UI.Call(tb, "OnKeyPress", new KeyPressEventArgs('9'));
                 tb.Text = tb == tbCur ? "99.999" : "7.5 %";
@@ -356,7 +356,7 @@ namespace Tests
             var cb = new ComboBox { Text = "y" };
             var pn = new Panel();
             var mtb = new MaskedTextBox { Text = "12" };
-            var tbOwn = new RichTextBox { Text = "kept" };                     // not an exact TextBox
+            var tbOwn = new RichTextBox { Text = "kept" };  // not an exact TextBox
             gb.Controls.AddRange(new Control[] { tb, ck, cb });
             pn.Controls.AddRange(new Control[] { mtb, tbOwn });
             Form f = Host(gb, pn);

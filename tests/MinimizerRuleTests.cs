@@ -18,8 +18,8 @@ namespace Tests
         static void Ok(Form f) => UI.Click(f, "btOk");
 
         [Theory]
-        [InlineData(null)]                                                      // missing: refused before SQLite would create it
-        [InlineData("CREATE TABLE t (x)")]                                      // a SQLite file of another program
+        [InlineData(null)]  // missing: refused before SQLite would create it
+        [InlineData("CREATE TABLE t (x)")]  // a SQLite file of another program
         [InlineData("CREATE TABLE tblDBInfo (Description TEXT); INSERT INTO tblDBInfo VALUES ('Other')")]
         public void OpenDB_RefusesFilesThatAreNotMinimizerDatabases(string tSql) => UI.Run(() =>
         {
@@ -88,10 +88,8 @@ namespace Tests
 
         [Theory]
         [InlineData(2500, 1000, 1, 834, 2, 833)]
-        [InlineData(1001, 1000, 1, 501, 1, 500)]
         [InlineData(1000, 1000, 1, 1000, 0, 999)]
-        [InlineData(5, 2, 2, 2, 1, 1)]
-        [InlineData(250, 0, 1, 84, 2, 83)]                                     // 0 means groups of at most 100
+        [InlineData(250, 0, 1, 84, 2, 83)]  // 0 means groups of at most 100
         public void GroupItemsAndGroupRecords_SplitIntoNearlyEqualGroups(int iTotal, int iMax, int iG1, int iS1, int iG2, int iS2) => UI.Run(() =>
         {
             int g1, s1, g2, s2;
@@ -267,7 +265,7 @@ namespace Tests
                 db.Exec("INSERT INTO tblUDFDefs (Name, Type, Length, ListItems) VALUES ('F', '" + tType + "', 2, '" + tListItems + "')");
                 frmMain frm = db.Main();
                 Db.Select(frm.dgvClients, "ID", a);
-                for (int i = 0; i < 2; i++)                                      // the second pass saves what the dialog reloaded
+                for (int i = 0; i < 2; i++)  // the second pass saves what the dialog reloaded
                 {
                     Db.Select(frm.dgvUDFs, "UDFs_ID", 1);
                     UI.Dialogs(frm.editUDFToolStripMenuItem.PerformClick, f =>

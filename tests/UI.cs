@@ -98,9 +98,9 @@ namespace Tests
         /// </summary>
         public static void Dialogs(Action action, params Action<Form>[] handlers)
         {
-            var before = new HashSet<Form>(Application.OpenForms.Cast<Form>());    // e.g. the dialog an outer handler runs in
+            var before = new HashSet<Form>(Application.OpenForms.Cast<Form>());  // e.g. the dialog an outer handler runs in
             var handled = new HashSet<Form>();
-            var since = new Dictionary<Form, DateTime>();                       // handler returned, or none was left
+            var since = new Dictionary<Form, DateTime>();  // handler returned, or none was left
             var errors = new List<string>();
             int iNext = 0;
             var timer = new System.Windows.Forms.Timer { Interval = 50 };

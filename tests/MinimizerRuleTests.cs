@@ -253,8 +253,7 @@ namespace Tests
         [Theory]
         [InlineData("String", "", "abc", "abc")]
         [InlineData("Number", "", "1.25", "1.25")]
-        [InlineData("Single", "A\r\nB\r\nC", "1", "B")]
-        [InlineData("Single", "A\r\nB\r\nC", "0,1", "B", Skip = "frmUDF fault under Mono: clSelection_ItemCheck changes CheckedIndices while enumerating it")]
+        [InlineData("Single", "A\r\nB\r\nC", "0,1", "B")]  // checking B unchecks A
         [InlineData("Multiple", "A\r\nB\r\nC", "2,0", "A\r\nC")]
         [InlineData("Date", "Long date", "2021-02-03", "2021-02-03 00:00:00")]
         public void FieldValue_EachTypeIsStoredShownAndReloaded(string tType, string tListItems, string tInput, string tStored) => UI.Run(() =>

@@ -143,7 +143,11 @@ namespace Tests
                 long a = db.Client("Company", "A");
                 long b = db.Client("Company", "B");
                 db.Client("Company", "C");
-                db.Client("Contact", tLast: "Child", lParent: a);
+                long lChild = db.Client("Contact", tLast: "Child", lParent: a);
+                db.Client("Address", "Depot", lParent: lChild);
+                db.Exec("INSERT INTO tblNotes (Client_ID, Note) VALUES (" + lChild + ", 'n')");
+                db.Exec("INSERT INTO tblUDFDefs (Name, Type) VALUES ('F', 'String')");
+                db.Exec("INSERT INTO tblUDFs (Client_ID, UDFDefs_ID, Value) VALUES (" + lChild + ", 1, 'v')");
                 frmMain frm = db.Main();
                 frm.ckExcludeContacts.Checked = true;
                 Db.Select(frm.dgvClients, "ID", a);
@@ -158,7 +162,9 @@ namespace Tests
 
                 Assert.Equal(new[] { 100 }, progress);
                 Assert.Equal(new[] { "C" }, Db.Column(frm.dgvClients, "Clients_Name"));
-                Assert.Equal(1, db.Count("tblClients WHERE Type = 'Company'"));
+                // The deleted ones' contacts, addresses, notes and field values go with them.
+                Assert.Equal(1, db.Count("tblClients"));
+                Assert.Equal(0, db.Count("tblNotes") + db.Count("tblUDFs"));
             }
         });
 
@@ -266,6 +272,7 @@ namespace Tests
         {
             using (var db = new Db())
             {
+                long lCompany = db.Client("Company", "A");
                 frmMain frm = db.Main();
                 UI.Dialogs(frm.udfDefsToolStripMenuItem.PerformClick, f =>
                 {
@@ -288,9 +295,10 @@ namespace Tests
                         Ok(d);
                     });
                     Assert.Equal(1, db.Count("tblUDFDefs WHERE Name = 'Hue' AND Length = 20"));
+                    db.Exec("INSERT INTO tblUDFs (Client_ID, UDFDefs_ID, Value) SELECT " + lCompany + ", ID, 'red' FROM tblUDFDefs");
 
                     UI.Dialogs(UI.Get<ToolStripMenuItem>(defs, "DeleteFieldToolStripMenuItem2").PerformClick, UI.Answer(DialogResult.OK));
-                    Assert.Equal(0, db.Count("tblUDFDefs"));
+                    Assert.Equal(0, db.Count("tblUDFDefs") + db.Count("tblUDFs"));
                     Assert.Equal(0, defs.dgvUDFDefs.Rows.Count);
                     UI.Click(defs, "btnClose");
                 });

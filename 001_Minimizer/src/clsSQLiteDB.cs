@@ -55,6 +55,9 @@ namespace Minimizer
 			try
 			{
 				cnn = new SQLiteConnection("Data Source = '" + tDBPath + "';foreign_keys=on");
+				// The provider leaves foreign keys off whatever the connection string says, so every
+				// opening turns them on: deletes then cascade as the schema's references say.
+				cnn.StateChange += (s, e) => { if (e.CurrentState == ConnectionState.Open) new SQLiteCommand("PRAGMA foreign_keys = ON", (SQLiteConnection)s).ExecuteNonQuery(); };
 
 				return cnn;
 			}

@@ -63,6 +63,8 @@ namespace lanviVio
             {
                 DB = new SQLiteConnection("Data Source = '" + tDBPath + "';foreign_keys=on");
                 DB.Open();
+                // The provider leaves foreign keys off whatever the connection string says.
+                new SQLiteCommand("PRAGMA foreign_keys = ON", DB).ExecuteNonQuery();
                 SQLiteCommand cmd = new SQLiteCommand(DB);
 
                 int iTG = 0;

@@ -286,7 +286,7 @@ namespace lanviVio
                 // Simple values are stored as their string form, so reading back gives a string,
                 // not the original type.
                 if (obj is string || obj is int || obj is long || obj is float || obj is double || obj is bool)
-                    rkSoftware.SetValue(tName, obj, RegistryValueKind.String);
+                    rkSoftware.SetValue(tName, obj.ToString(), RegistryValueKind.String);
                 else
                     rkSoftware.SetValue(tName, Serialize(obj), RegistryValueKind.Binary);
 

@@ -208,6 +208,7 @@ namespace Tests
         [Theory]
         [InlineData("AddTextFieldToolStripMenuItem2", "String", 30, "")]
         [InlineData("AddNumericFieldToolStripMenuItem2", "Number", 2, "")]
+        [InlineData("AddNumericFieldToolStripMenuItem2", "Number", 0, "")]  // no decimal places
         [InlineData("AddSingleSelectionFieldToolStripMenuItem2", "Single", 0, "B\r\nA")]
         [InlineData("AddMultipleSelectionFieldToolStripMenuItem2", "Multiple", 0, "B\r\nA")]
         [InlineData("AddDateFieldToolStripMenuItem2", "Date", 0, "Long date")]
@@ -229,7 +230,7 @@ namespace Tests
                         var d = (frmUDFDef)g;
                         d.tbName.Text = "F";
                         d.nmLength.Value = 30;
-                        d.nmScale.Value = 2;
+                        d.nmScale.Value = tType == "Number" ? iLength : 2;
                         foreach (string s in new[] { "B", "A" })
                         {
                             d.tbSelection.Text = s;
@@ -239,7 +240,7 @@ namespace Tests
                         Ok(d);
                     });
                     Assert.Equal(1, db.Count("tblUDFDefs WHERE Name = 'F' AND Type = '" + tType + "' AND Length = " + iLength + " AND ListItems = '" + tListItems + "'"));
-                    string tExpected = iLength > 0 ? iLength.ToString() : tListItems;
+                    string tExpected = iLength > 0 || tType == "Number" ? iLength.ToString() : tListItems;
                     UI.Dialogs(UI.Get<ToolStripMenuItem>(defs, "EditFieldToolStripMenuItem2").PerformClick, g =>
                     {
                         Assert.Equal(tExpected, attribute((frmUDFDef)g));
@@ -288,6 +289,36 @@ namespace Tests
             }
         });
 
+        [Fact]
+        public void FieldValue_NothingSaved_TheDialogStaysOpen() => UI.Run(() =>
+        {
+            using (var db = new Db())
+            {
+                long a = db.Client("Company", "Acme");
+                db.Exec("INSERT INTO tblUDFDefs (Name, Type, Length, ListItems) VALUES ('F', 'String', 10, '')");
+                db.Exec("INSERT INTO tblUDFs (Client_ID, UDFDefs_ID, Value) VALUES (" + a + ", 1, 'old')");
+                frmMain frm = db.Main();
+                Db.Select(frm.dgvClients, "ID", a);
+                Db.Select(frm.dgvUDFs, "UDFs_ID", 1);
+                UI.Dialogs(frm.editUDFToolStripMenuItem.PerformClick, f =>
+                {
+                    db.Exec("DELETE FROM tblUDFs");  // the update then changes no row
+                    Ok(f);
+                    Assert.Equal(DialogResult.None, f.DialogResult);
+                    UI.Click(f, "btCancel");
+                });
+            }
+        });
+
+        [Fact]
+        public void FieldValue_SelectionWithNoValueYet_ListsItsChoices() => UI.Run(() =>
+        {
+            var u = new frmUDF { m_tType = "Multiple", m_tListItems = "A\r\nB" };
+            UI.Dialogs(u.Show);
+            Assert.Equal(new[] { "A", "B" }, u.clSelection.Items.Cast<string>());
+            Assert.Empty(u.clSelection.CheckedItems);
+        });
+
         [Theory]
         [InlineData("not xml", "Not an XML file.", DialogResult.OK)]
         [InlineData("<MaximizerData/>", "Not a Maximizer XML File", DialogResult.OK)]
@@ -326,6 +357,25 @@ namespace Tests
                 }
                 finally { HookFunction.Hook = null; }
                 Assert.Equal(new[] { "First", "Second" }, Db.Column(frm.dgvClients, "Clients_Name"));
+                Assert.False(frm.tsbCancel.Visible);
+            }
+        });
+
+        [Fact]
+        public void Import_FailingPartWay_IsReportedAndRestoresTheWindow() => UI.Run(() =>
+        {
+            using (var db = new Db())
+            {
+                string tFile = Path.Combine(db.Dir, "x.xml");
+                File.WriteAllText(tFile, "<M xmlns='maximizer/xmlimportexport'><Company><Name>First</Name></Company>" +
+                    "<Company><Name>Second</Name></Company><Company><Name>Third</Name></Company></M>");
+                db.Exec("CREATE TRIGGER no BEFORE INSERT ON tblClients WHEN NEW.Name = 'Second' BEGIN SELECT RAISE(ABORT, 'refused by trigger'); END");
+                frmMain frm = db.Main();
+                var texts = new List<string>();
+                UI.Dialogs(() => { frm.ImportMaxXML(tFile); UI.WaitFor(() => frm.menuStrip1.Enabled); },
+                    UI.Answer(DialogResult.OK), UI.Answer(DialogResult.OK, texts));
+                Assert.Contains("refused by trigger", texts.Single());
+                Assert.Equal(new[] { "First" }, Db.Column(frm.dgvClients, "Clients_Name"));
                 Assert.False(frm.tsbCancel.Visible);
             }
         });

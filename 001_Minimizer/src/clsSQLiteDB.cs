@@ -228,7 +228,7 @@ namespace Minimizer
 			catch (Exception ex) { MessageBox.Show(m_frmMain, ex.Message, "Error in GetClient", MessageBoxButtons.OK, MessageBoxIcon.Error); }
 			finally
 			{
-				if (!dr.IsClosed) dr.Close();
+				if (dr != null && !dr.IsClosed) dr.Close();
 				if (cnn.State == ConnectionState.Open) cnn.Close();
 			}
 			return 0;
@@ -491,6 +491,7 @@ namespace Minimizer
 		{
 			m_frm = frm;
 			m_alIDs = alIDs;
+			m_bDeleteCancel = false;
 
 			Thread tDeleteClients = new Thread(new ThreadStart(DeleteClientsThread));
 			tDeleteClients.IsBackground = true;
@@ -521,7 +522,6 @@ namespace Minimizer
 				string tIDs = "";
 
 				int i = 0;
-				m_bDeleteCancel = false;
 
 				while (i < iGrpCount && !m_bDeleteCancel)
 				{
@@ -857,7 +857,7 @@ namespace Minimizer
 			catch (Exception ex) { MessageBox.Show(m_frmMain, ex.Message, "Error in GetNote", MessageBoxButtons.OK, MessageBoxIcon.Error); }
 			finally
 			{
-				if (!dr.IsClosed) dr.Close();
+				if (dr != null && !dr.IsClosed) dr.Close();
 				if (cnn.State == ConnectionState.Open) cnn.Close();
 			}
 			return 0;
@@ -1038,7 +1038,7 @@ namespace Minimizer
 			catch (Exception ex) { MessageBox.Show(m_frmMain, ex.Message, "Error in GetUDFDef", MessageBoxButtons.OK, MessageBoxIcon.Error); }
 			finally
 			{
-				if (!dr.IsClosed) dr.Close();
+				if (dr != null && !dr.IsClosed) dr.Close();
 				if (cnn.State == ConnectionState.Open) cnn.Close();
 			}
 			return 0;
@@ -1459,7 +1459,7 @@ namespace Minimizer
 			catch (Exception ex) { MessageBox.Show(m_frmMain, ex.Message, "Error in GetAddress", MessageBoxButtons.OK, MessageBoxIcon.Error); }
 			finally
 			{
-				if (!dr.IsClosed) dr.Close();
+				if (dr != null && !dr.IsClosed) dr.Close();
 				if (cnn.State == ConnectionState.Open) cnn.Close();
 			}
 			return 0;
@@ -1736,8 +1736,14 @@ namespace Minimizer
 			}
 			catch (Exception ex)
 			{
-				if (ex.Message.Contains("Error")) { throw ex; }
-				throw new Exception("Error in ImportMaxXML", ex);
+				// Shown on the form's thread, as a throw here would end the program; the event with
+				// rbCancel set then ends the caller's progress as a cancel does.
+				frmControl.Invoke(new MethodInvoker(delegate
+				{
+					string tMsg = ex.InnerException == null ? ex.Message : ex.Message + "\r\n" + ex.GetBaseException().Message;
+					MessageBox.Show(frmControl, tMsg, "Error in ImportMaxXML", MessageBoxButtons.OK, MessageBoxIcon.Error);
+					EventMaxXMLClientImported("", true);
+				}));
 			}
 			finally
 			{
@@ -2099,6 +2105,8 @@ namespace Minimizer
 									if (tValuesCmd.Length > 0) { tValuesCmd += "||Char(13)||Char(10)||"; }
 									tValuesCmd = tValuesCmd + "'" + nd2.InnerText.Replace("'", "''") + "'";
 								}
+								// No selected items: an empty value.
+								if (tValuesCmd.Length == 0) { tValuesCmd = "''"; }
 								break;
 						}
 

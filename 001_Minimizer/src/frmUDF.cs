@@ -84,11 +84,11 @@ namespace Minimizer
 						gbSelectionField.Visible = true;
 						clSelection.SelectionMode = System.Windows.Forms.SelectionMode.One;
 						// Choices and saved values are lines joined by "\r\n". Strip '\n', then
-						// split on '\r'. An empty value yields one empty entry, which matches no
-						// item.
+						// split on '\r'. An empty or missing value yields one empty entry, which
+						// matches no item.
 						m_tListItems = m_tListItems.Replace("\n", "");
 						string[] split = m_tListItems.Split(new Char[] { '\r' });
-						m_tValue = m_tValue.Replace("\n", "");
+						m_tValue = (m_tValue ?? "").Replace("\n", "");
 						string[] split2 = m_tValue.Split(new Char[] { '\r' });
 						// Keeps clSelection_ItemCheck from clearing boxes while the saved checks
 						// are restored.
@@ -204,6 +204,7 @@ namespace Minimizer
 				if (m_lClientID != m_lContactsID) this.m_objDB.UpdateClientLastModified(this, m_lClientID, m_dtLastModified);
 				this.Close();
 			}
+			else this.DialogResult = DialogResult.None;	// nothing saved: the dialog stays open
 		}
 
 		private void btCancel_Click(object sender, System.EventArgs e)

@@ -161,7 +161,7 @@
             //
             this.nmScale.Location = new System.Drawing.Point(86, 28);
             this.nmScale.Maximum = new decimal(new int[] { 10, 0, 0, 0 });
-            this.nmScale.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
+            this.nmScale.Minimum = new decimal(new int[] { 0, 0, 0, 0 });
             this.nmScale.Name = "nmScale";
             this.nmScale.Size = new System.Drawing.Size(53, 20);
             this.nmScale.TabIndex = 0;

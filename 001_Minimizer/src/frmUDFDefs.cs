@@ -172,7 +172,7 @@ namespace Minimizer {
         }
 
         private void AddUDFField (string tType) {
-            frmUDFDef oUDFDef = new frmUDFDef();
+            using frmUDFDef oUDFDef = new frmUDFDef();
 
             oUDFDef.Text = "Add UDF " + tType + " Field";
             // After OK, m_lID is read back to find the row, so the dialog must leave the new
@@ -236,7 +236,7 @@ namespace Minimizer {
             long lID = long.Parse(objRow.Cells["UDFDef_ID"].Value.ToString());
             string tType = objRow.Cells["UDFDef_Type"].Value.ToString();
 
-            frmUDFDef oUDFDef = new frmUDFDef();
+            using frmUDFDef oUDFDef = new frmUDFDef();
 
             oUDFDef.Text = "Edit UDF " + tType + " Field";
             oUDFDef.m_lID = lID;

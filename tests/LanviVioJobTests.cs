@@ -212,6 +212,12 @@ namespace Tests
             dgv.DataSource = src;
             Assert.False(shown(dgv, "No items to show."));
 
+            var dgvNew = new DataGridView();  // Information: the new-row line is no data
+            Host(dgvNew);
+            new alvalinClsDataGridViewMessage(dgvNew, "Empty", null, enMsgType.Information);
+            dgvNew.DataSource = new DataView(Table(0));
+            Assert.True(dgvNew.AllowUserToAddRows && shown(dgvNew, "Empty"));
+
             using (var db = new Db())  // Information: while the bound grid is empty
             {
                 frmMain frm = db.Main();
@@ -324,6 +330,7 @@ namespace Tests
             Assert.Equal((100.0).ToString("C2"), tbCur.Text);
             Assert.Equal(99.999, cur.CurrencyDoubleValue);
             Assert.Equal(0.075, pct.PercentDoubleValue, 10);
+            Assert.Equal("0.075", pct.PercentInvariantDoubleValue);
             Assert.Equal((0.075).ToString("P2"), tbPct.Text);
         });
 
@@ -383,6 +390,14 @@ namespace Tests
             Assert.True(cms.Visible && parent.DropDown.Visible);
             alvalinClsMiscellaneous.CloseToolStripMenuItemOwner(child);
             Assert.False(cms.Visible || parent.DropDown.Visible);
+
+            var ddb = new ToolStripDropDownButton("Button");  // an item under a drop-down button
+            var item = new ToolStripMenuItem("Item");
+            ddb.DropDownItems.Add(item);
+            f.Controls.Add(new ToolStrip(ddb));
+            ddb.ShowDropDown();
+            alvalinClsMiscellaneous.CloseToolStripMenuItemOwner(item);
+            Assert.False(ddb.DropDown.Visible);
         });
 
         [Fact]

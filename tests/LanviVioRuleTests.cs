@@ -137,6 +137,25 @@ namespace Tests
             if (dExpected != null) Assert.Equal(format(dExpected.Value), tb.Text);
         });
 
+        [Fact]
+        public void CurrencyAndPercent_TextChangedWithoutAKeyPressWhileEditing_KeepsTheEdit() => UI.Run(() =>
+        {
+            TextBox tbCur = new TextBox(), tbPct = new TextBox();
+            Form f = LanviVioJobTests.Host(tbCur, tbPct);
+            var cur = new alvalinClsCurrencyTextBoxExt(tbCur, 2, "1234.5");
+            var pct = new alvalinClsPercentTextBoxExt(tbPct);
+            f.ActiveControl = tbPct;
+            tbPct.Text = "0.125";  // set from code while editing: the fraction stays a fraction
+            Assert.Equal("0.125", tbPct.Text);
+            Assert.Equal(0.125, pct.PercentDoubleValue);
+            f.ActiveControl = tbCur;
+            Assert.Equal("1234.50", tbCur.Text);
+            UI.Call(tbCur, "OnKeyDown", new KeyEventArgs(Keys.Delete));  // Delete raises no KeyPress
+            tbCur.Select(6, 1);
+            tbCur.SelectedText = "";
+            Assert.Equal("1234.5", tbCur.Text);
+        });
+
         [Theory]
         [InlineData("declined", 3, 0, 3)]
         [InlineData("failed", 3, 0, 3)]

@@ -38,11 +38,11 @@ namespace lanviVio
             if (e.Index < 0) return;
 
             if ((e.State & DrawItemState.Selected) == DrawItemState.Selected)
-                g.FillRectangle(
-                    new SolidBrush(Color.FromKnownColor(KnownColor.Highlight)), e.Bounds);
+                using (Brush bBack = new SolidBrush(Color.FromKnownColor(KnownColor.Highlight)))
+                    g.FillRectangle(bBack, e.Bounds);
             else
-                g.FillRectangle(
-                    new SolidBrush(m_cb.BackColor), e.Bounds);
+                using (Brush bBack = new SolidBrush(m_cb.BackColor))
+                    g.FillRectangle(bBack, e.Bounds);
 
             // Retrieve the font family of the item from the list.
             FontFamily theColorName = (FontFamily)((ComboBox)sender).Items[e.Index];
@@ -57,11 +57,12 @@ namespace lanviVio
             rectTextBounds.X = e.Bounds.X + 50;
 
 
-            StringFormat tSF = new StringFormat();
+            using StringFormat tSF = new StringFormat();
+            using Brush tBFore = new SolidBrush(m_cb.ForeColor);
             tSF.LineAlignment = StringAlignment.Center;
 
             // Draw the string
-            g.DrawString(theColorName.Name, tFont, new SolidBrush(m_cb.ForeColor), rectTextBounds, tSF);
+            g.DrawString(theColorName.Name, tFont, tBFore, rectTextBounds, tSF);
 
 
             // The patch background uses the inactive caption colour so the sample text stands
@@ -77,7 +78,7 @@ namespace lanviVio
             g.FillRectangle(tB, rect);
 
             // The sample text is drawn in the item's own font over the patch.
-            g.DrawString("Abc123", tFont, new SolidBrush(m_cb.ForeColor), rect, tSF);
+            g.DrawString("Abc123", tFont, tBFore, rect, tSF);
 
             tB.Dispose();
             tFont.Dispose();

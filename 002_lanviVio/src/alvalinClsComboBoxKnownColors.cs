@@ -81,11 +81,11 @@ namespace lanviVio
             }
 
             if ((e.State & DrawItemState.Selected) == DrawItemState.Selected)
-                g.FillRectangle(
-                    new SolidBrush(Color.FromKnownColor(KnownColor.Highlight)), e.Bounds);
+                using (Brush bBack = new SolidBrush(Color.FromKnownColor(KnownColor.Highlight)))
+                    g.FillRectangle(bBack, e.Bounds);
             else
-                g.FillRectangle(
-                    new SolidBrush(m_cb.BackColor), e.Bounds);
+                using (Brush bBack = new SolidBrush(m_cb.BackColor))
+                    g.FillRectangle(bBack, e.Bounds);
 
             // Retrieve item from list.  The list only contains known color names, so
             // the color name is the Text of the item.
@@ -98,7 +98,8 @@ namespace lanviVio
             Brush aBrush = new SolidBrush(theColorValue);
 
             // Draw the string
-            g.DrawString(theColorName, m_cb.Font, new SolidBrush(m_cb.ForeColor), e.Bounds.X + 50, e.Bounds.Top);
+            using (Brush bFore = new SolidBrush(m_cb.ForeColor))
+                g.DrawString(theColorName, m_cb.Font, bFore, e.Bounds.X + 50, e.Bounds.Top);
             
             // Draw the colorpatch in the first 50 pixels of the item
             g.FillRectangle(aBrush, e.Bounds.X, e.Bounds.Y + 2, 50, e.Bounds.Height - 4);

@@ -16,6 +16,7 @@ namespace lanviVio
             m_TB.Enter +=  new System.EventHandler(M_TB_Enter);
             m_TB.Validating +=  new System.ComponentModel.CancelEventHandler(M_TB_Validating);
             m_TB.KeyPress +=  new System.Windows.Forms.KeyPressEventHandler(M_TB_KeyPress);
+            m_TB.KeyDown +=  new System.Windows.Forms.KeyEventHandler(M_TB_KeyDown);
             m_TB.TextChanged +=  new System.EventHandler(M_TB_TextChanged);
 
             // Only 0 to 9 decimal places are accepted; any other value keeps the default of 2.
@@ -134,6 +135,12 @@ namespace lanviVio
         private void M_TB_KeyPress(object sender, KeyPressEventArgs e)
         {
             m_bKeyPressed = true;
+        }
+
+        // Delete edits the text but raises no KeyPress.
+        private void M_TB_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Delete) m_bKeyPressed = true;
         }
 
         /// <summary>

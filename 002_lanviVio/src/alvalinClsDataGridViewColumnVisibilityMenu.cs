@@ -197,7 +197,7 @@ namespace lanviVio
                 m_cmsColumns.Close();
             else if (tsmItemX.Name == "Style")
             {
-                frmDataGridViewColumnStyleSettings frmDataGridViewColumnStyleSettingsX = new frmDataGridViewColumnStyleSettings(m_dgv, m_tColumnNames, m_tSelectedColumnName);
+                using frmDataGridViewColumnStyleSettings frmDataGridViewColumnStyleSettingsX = new frmDataGridViewColumnStyleSettings(m_dgv, m_tColumnNames, m_tSelectedColumnName);
                 frmDataGridViewColumnStyleSettingsX.ShowDialog();
                 // Settings are saved only when the dialog reports that changes were applied.
                 if (frmDataGridViewColumnStyleSettingsX.m_bApplied == true)

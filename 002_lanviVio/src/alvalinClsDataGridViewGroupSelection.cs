@@ -33,7 +33,7 @@ namespace lanviVio
             //
             m_dgv.CellPainting += M_dgv_CellPainting;
             m_dgv.RowsAdded += M_dgv_RowsAdded;
-            m_dgv.UserDeletedRow += M_dgv_UserDeletedRow;
+            m_dgv.RowsRemoved += M_dgv_RowsRemoved;
             m_dgv.CellValueChanged += M_dgv_CellValueChanged;
             m_dgv.CurrentCellChanged += M_dgv_CurrentCellChanged;
             m_dgv.RowEnter += M_dgv_RowEnter;
@@ -99,7 +99,7 @@ namespace lanviVio
         {
             UpdateGroupIndexes();
         }
-        private void M_dgv_UserDeletedRow(object sender, DataGridViewRowEventArgs e)
+        private void M_dgv_RowsRemoved(object sender, DataGridViewRowsRemovedEventArgs e)
         {
             UpdateGroupIndexes();
         }
@@ -260,7 +260,7 @@ namespace lanviVio
             if (iGroupStart < m_dgv.FirstDisplayedScrollingRowIndex)
                 m_dgv.FirstDisplayedScrollingRowIndex = iGroupStart;
             else if (iGroupFinish > (m_dgv.FirstDisplayedScrollingRowIndex + m_dgv.DisplayedRowCount(false) - 1))
-                m_dgv.FirstDisplayedScrollingRowIndex = iGroupStart - (m_dgv.DisplayedRowCount(false) - (iGroupFinish - iGroupStart + 1));
+                m_dgv.FirstDisplayedScrollingRowIndex = System.Math.Min(iGroupStart, iGroupStart - (m_dgv.DisplayedRowCount(false) - (iGroupFinish - iGroupStart + 1)));
         }
         /* ------------------------------------------------------------------- */
         private int GetFirstVisibleColumn()

@@ -115,7 +115,8 @@ namespace lanviVio
                     m_lbMsg.Visible = m_pb.Visible = false;
                 else
                 {
-                    if (dgv.RowCount == 0)
+                    // The new-row line of an editable grid is no data.
+                    if (dgv.RowCount - (dgv.NewRowIndex < 0 ? 0 : 1) == 0)
                         m_lbMsg.Visible = m_pb.Visible = true;
                     else
                         m_lbMsg.Visible = m_pb.Visible = false;

@@ -22,9 +22,10 @@ namespace lanviVio
             int iUnfilteredRowCount = 0;
             try
             {
-                // Throws when the grid is not bound to a DataView; the empty catch then leaves the
-                // count at 0.
-                var dv = (DataView)dgv.DataSource;
+                // A DataTable or a BindingSource over one counts through its view; any other source
+                // throws, and the empty catch then leaves the count at 0.
+                object oSource = dgv.DataSource is BindingSource bs ? bs.List : dgv.DataSource;
+                var dv = oSource as DataView ?? ((DataTable)oSource).DefaultView;
                 // Counts the rows of the underlying table, so rows hidden by the view's RowFilter
                 // are still included.
                 iUnfilteredRowCount = dv.Table.Rows.Count;

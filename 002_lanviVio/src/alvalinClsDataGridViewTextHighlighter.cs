@@ -280,7 +280,7 @@ namespace lanviVio
             var chranges = (CharacterRange[]) alCharRanges.ToArray(typeof(CharacterRange));
 
             // Set up string format based on cell content alignment:
-            var sf = new StringFormat();
+            using var sf = new StringFormat();
             var dgvAlignment = e.CellStyle.Alignment;
             // DataGridViewContentAlignment names such as MiddleRight are split into horizontal and
             // vertical parts by text.
@@ -325,6 +325,7 @@ namespace lanviVio
                 foreach (var r2 in r)
                 {
                     var r3 = r2.GetBounds(e.Graphics);
+                    r2.Dispose();
                     e.Graphics.FillRectangle(highlightPen, Rectangle.Round(r3));
                 }
             }

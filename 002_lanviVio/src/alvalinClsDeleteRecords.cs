@@ -39,6 +39,8 @@ namespace lanviVio
             m_tDBPath = tDBPath;
             m_tTableName = tTableName;
             m_alIDs = alIDs;
+            // Cleared before the thread starts, so a cancel requested right after is kept.
+            m_bDeleteCancel = false;
 
             // The background thread keeps the caller's form responsive; every event is marshalled
             // back through the form with Invoke.
@@ -82,9 +84,6 @@ namespace lanviVio
                 string tIDs = "";
 
                 int iG = 0;
-                // Cleared before the loop, so a cancel requested before the thread reaches this
-                // point is discarded.
-                m_bDeleteCancel = false;
                 while (iG < iTG && !m_bDeleteCancel)
                 {
                     // The larger groups come first, then the groups one smaller.

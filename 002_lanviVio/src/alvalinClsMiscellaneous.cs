@@ -84,7 +84,7 @@ namespace lanviVio
                         }
                         catch (System.Deployment.Application.DeploymentDownloadException dde)
                         {
-                            MessageBox.Show("Cannot install the latest version of the application. \n\nPlease check your network connection, or try again later. Error: " + dde);
+                            MessageBox.Show("Cannot install the latest version of the application. \n\nPlease check your network connection, or try again later. Error: " + dde.Message);
                             return;
                         }
                     }
@@ -109,7 +109,7 @@ namespace lanviVio
             string szValue = tDefault;
             try
             {
-                RegistryKey rkSoftware = Registry.CurrentUser.OpenSubKey(tSubKey);
+                using RegistryKey rkSoftware = Registry.CurrentUser.OpenSubKey(tSubKey);
                 // The cast throws for a value that is not a string, and the catch then hands back
                 // tDefault.
                 if (rkSoftware != null) szValue = (string)rkSoftware.GetValue(tName, tDefault);
@@ -129,7 +129,7 @@ namespace lanviVio
         {
             try
             {
-                RegistryKey rkSoftware = Registry.CurrentUser.CreateSubKey(tSubKey, true);
+                using RegistryKey rkSoftware = Registry.CurrentUser.CreateSubKey(tSubKey, true);
                 rkSoftware.SetValue(tName, tValue, RegistryValueKind.String);
 
                 return true;
@@ -281,7 +281,7 @@ namespace lanviVio
         {
             try
             {
-                RegistryKey rkSoftware = Registry.CurrentUser.CreateSubKey(tSubKey, true);
+                using RegistryKey rkSoftware = Registry.CurrentUser.CreateSubKey(tSubKey, true);
 
                 // Simple values are stored as their string form, so reading back gives a string,
                 // not the original type.
@@ -308,7 +308,7 @@ namespace lanviVio
             object oValue = oDefault;
             try
             {
-                RegistryKey rkSoftware = Registry.CurrentUser.OpenSubKey(tSubKey);
+                using RegistryKey rkSoftware = Registry.CurrentUser.OpenSubKey(tSubKey);
                 oValue = rkSoftware.GetValue(tName);
                 if (oValue == null) return oDefault;
                 if (rkSoftware.GetValueKind(tName) == RegistryValueKind.Binary)
@@ -378,11 +378,17 @@ namespace lanviVio
             Process[] procs = Process.GetProcessesByName(curr.ProcessName);
             foreach (Process p in procs)
             {
-                // Reading MainModule can throw for processes this user cannot access, and nothing
-                // here catches that.
-                if ((p.Id != curr.Id) &&
-                        (p.MainModule.FileName == curr.MainModule.FileName))
-                    return true;
+                // Reading MainModule throws for processes this user cannot access; those are
+                // skipped.
+                try
+                {
+                    if ((p.Id != curr.Id) &&
+                            (p.MainModule.FileName == curr.MainModule.FileName))
+                        return true;
+                }
+                catch
+                {
+                }
             }
 
             return false;
@@ -402,9 +408,9 @@ namespace lanviVio
             if (ToolStripMenuItem.Owner is ToolStripDropDownMenu
                 || ToolStripMenuItem.Owner is ContextMenuStrip)
             {
-                // OwnerItem is null at the top level, which ends the recursion through the null
-                // check.
-                ToolStripMenuItem OwnerItem = (ToolStripMenuItem)ToolStripMenuItem.OwnerItem;
+                // OwnerItem is null at the top level, or not a menu item under a drop-down or split
+                // button, which ends the recursion through the null check.
+                ToolStripMenuItem OwnerItem = ToolStripMenuItem.OwnerItem as ToolStripMenuItem;
 
                 ToolStripMenuItem.Owner.Hide();
                 CloseToolStripMenuItemOwner(OwnerItem);

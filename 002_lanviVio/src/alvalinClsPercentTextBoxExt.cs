@@ -26,6 +26,7 @@ namespace lanviVio
             m_TB.Enter += M_TB_Enter;
             m_TB.Validating += M_TB_Validating;
             m_TB.KeyPress += M_TB_KeyPress;
+            m_TB.KeyDown += M_TB_KeyDown;
             m_TB.TextChanged += M_TB_TextChanged;
             if (iDecimalPlaces >= 0 && iDecimalPlaces <= 9) m_iDecimalPlaces = iDecimalPlaces;
             // Setting Text fires TextChanged, which formats the starting value and sets m_dValue.
@@ -44,9 +45,8 @@ namespace lanviVio
         {
             get
             {
-                // N uses two decimals by default, so 0.12345 gives "0.12" whatever
-                // m_iDecimalPlaces is.
-                string t = String.Format(CultureInfo.InvariantCulture, "{0:N}", m_dValue);
+                // The whole fraction, so 12.5 % gives "0.125".
+                string t = String.Format(CultureInfo.InvariantCulture, "{0}", m_dValue);
                 return t;
             }
         }
@@ -105,7 +105,7 @@ namespace lanviVio
                 if (m_bKeyPressed == false && m_bSuppressTextChanged == false)
                 {
                     string tR = UpdatePercent(tb.Text);
-                    if (tb.Focused) tR = EditPercent(tb.Text);
+                    if (tb.Focused) tR = EditPercent(tR);
                     m_bSuppressTextChanged = true;
                     tb.Text = tR;
                     m_bSuppressTextChanged = false;
@@ -124,6 +124,12 @@ namespace lanviVio
         private void M_TB_KeyPress(object sender, KeyPressEventArgs e)
         {
             m_bKeyPressed = true;
+        }
+
+        // Delete edits the text but raises no KeyPress.
+        private void M_TB_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Delete) m_bKeyPressed = true;
         }
 
         /// <summary>

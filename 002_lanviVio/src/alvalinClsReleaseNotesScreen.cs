@@ -16,7 +16,7 @@ namespace lanviVio
             bool bSuppress = bool.Parse(alvalinClsMiscellaneous.GetRegistryValue(@"Software\Minimizer", "SuppressReleaseNotesPopup", "false"));
             if (bSuppress && bIgnoreDontShow == false) return;
 
-            frmReleaseNotesScreen frm = new frmReleaseNotesScreen();
+            using frmReleaseNotesScreen frm = new frmReleaseNotesScreen();
             frm.pictureBox1.ImageLocation = tImageLocation;
             frm.tbProductName.Text = tProductName;
             frm.richTextBox1.LoadFile(tRTFFilename);

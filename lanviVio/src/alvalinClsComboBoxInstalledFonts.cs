@@ -45,11 +45,11 @@ namespace lanviVio
                     g.FillRectangle(bBack, e.Bounds);
 
             // Retrieve the font family of the item from the list.
-            FontFamily theColorName = (FontFamily)((ComboBox)sender).Items[e.Index];
+            FontFamily theFontFamily = (FontFamily)((ComboBox)sender).Items[e.Index];
 
             // The style comes from GetDefaultStyle because building a font with a style the family
             // lacks throws.
-            Font tFont = new Font(theColorName.Name, ((ComboBox)sender).Font.SizeInPoints, GetDefaultStyle(theColorName));
+            Font tFont = new Font(theFontFamily.Name, ((ComboBox)sender).Font.SizeInPoints, GetDefaultStyle(theFontFamily));
 
             // Offset the text to accommodate the sample patch.
             Rectangle rectTextBounds = e.Bounds;
@@ -62,7 +62,7 @@ namespace lanviVio
             tSF.LineAlignment = StringAlignment.Center;
 
             // Draw the string
-            g.DrawString(theColorName.Name, tFont, tBFore, rectTextBounds, tSF);
+            g.DrawString(theFontFamily.Name, tFont, tBFore, rectTextBounds, tSF);
 
 
             // The patch background uses the inactive caption colour so the sample text stands
@@ -74,7 +74,7 @@ namespace lanviVio
 
             rect.Width = 50;
             rect.Y = e.Bounds.Y + 2;
-            rect.Height = (int)(e.Bounds.Height - 4);
+            rect.Height = e.Bounds.Height - 4;
             g.FillRectangle(tB, rect);
 
             // The sample text is drawn in the item's own font over the patch.
@@ -88,8 +88,8 @@ namespace lanviVio
         {
             FontFamily[] fonts;
 
-            InstalledFontCollection fonts2 = new InstalledFontCollection();
-            fonts = fonts2.Families;
+            InstalledFontCollection ifcFonts = new InstalledFontCollection();
+            fonts = ifcFonts.Families;
 
             // Binding to the family array keeps the items as FontFamily objects, which the drawing
             // code casts back.

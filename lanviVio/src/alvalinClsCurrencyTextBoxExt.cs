@@ -47,8 +47,7 @@ namespace lanviVio
         {
             get
             {
-                string tRet = string.Format(CultureInfo.InvariantCulture, "{0:N}", m_dValue);
-                return tRet;
+                return string.Format(CultureInfo.InvariantCulture, "{0:N}", m_dValue);
             }
         }
 
@@ -157,8 +156,6 @@ namespace lanviVio
 
             string tCur = string.Format(ci, "{0:C" + m_iDecimalPlaces.ToString() + "}", m_dValue);
 
-            ci = null;
-
             return tCur;
         }
 
@@ -178,9 +175,7 @@ namespace lanviVio
 
             m_dValue = dAmount;
 
-            string tAmt;
-            tAmt = string.Format(CultureInfo.CurrentCulture, "{0:C" + m_iDecimalPlaces.ToString() + "}", dAmount);
-            tCur = tAmt;
+            tCur = string.Format(CultureInfo.CurrentCulture, "{0:C" + m_iDecimalPlaces.ToString() + "}", dAmount);
 
             return tCur;
         }

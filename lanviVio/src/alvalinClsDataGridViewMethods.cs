@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 namespace lanviVio
 {
-        public class alvalinClsDataGridViewMethods
+    public class alvalinClsDataGridViewMethods
     {
         public delegate void delRefreshDataGridView();
 
@@ -260,8 +260,7 @@ namespace lanviVio
                 if (iRowIndex >= 0) rows.Add(dgv.Rows[iRowIndex]);
             }
             var orderedRows = rows.OrderBy(x => x.Index);
-            var rowsOrdered = orderedRows.ToArray<DataGridViewRow>();
-            return rowsOrdered;
+            return orderedRows.ToArray<DataGridViewRow>();
         }
 
         public static DataGridViewRow[] SelectRowsByValue(DataGridView dgv, string tColumnName, object[] objValues)

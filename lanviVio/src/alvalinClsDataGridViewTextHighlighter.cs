@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 namespace lanviVio
 {
-        public class alvalinClsDataGridViewTextHighlighter
+    public class alvalinClsDataGridViewTextHighlighter
     {
         private DataGridView m_dgv;
         private string[] m_tColumnNames;
@@ -90,7 +90,6 @@ namespace lanviVio
                     dgvCell = FindCell(dgv, m_tSearch);
                     if (dgvCell != null)
                     {
-                        dgv = (DataGridView) sender;
                         dgv.CurrentCell = dgvCell;
                     }
                     else if (dgv.Rows.Count > 0 && dgv.FirstDisplayedScrollingColumnIndex >= 0)
@@ -114,7 +113,6 @@ namespace lanviVio
                 if (dgvCell != null)
                 {
                     m_tSearch += e.KeyChar.ToString();
-                    dgv = (DataGridView) sender;
                     dgv.CurrentCell = dgvCell;
                 }
                 else
@@ -317,16 +315,16 @@ namespace lanviVio
             if (chranges.Length > 0) sf.SetMeasurableCharacterRanges(chranges);
             // The measurement uses the same bounds and format as DrawString, so the rectangles
             // line up with the drawn glyphs.
-            var r = e.Graphics.MeasureCharacterRanges(tValue, e.CellStyle.Font, e.CellBounds, sf);
+            var rgnRanges = e.Graphics.MeasureCharacterRanges(tValue, e.CellStyle.Font, e.CellBounds, sf);
 
             // Highlight the search text:
-            using (var highlightPen = new SolidBrush(cHighlightBackColor))
+            using (var highlightBrush = new SolidBrush(cHighlightBackColor))
             {
-                foreach (var r2 in r)
+                foreach (var rgnRange in rgnRanges)
                 {
-                    var r3 = r2.GetBounds(e.Graphics);
-                    r2.Dispose();
-                    e.Graphics.FillRectangle(highlightPen, Rectangle.Round(r3));
+                    var rectRange = rgnRange.GetBounds(e.Graphics);
+                    rgnRange.Dispose();
+                    e.Graphics.FillRectangle(highlightBrush, Rectangle.Round(rectRange));
                 }
             }
 
@@ -336,9 +334,9 @@ namespace lanviVio
             // selection background painted above.
             if (((DataGridView) sender).Rows[e.RowIndex].Cells[e.ColumnIndex].Selected)
                 cForeColor = ((DataGridView) sender).Rows[e.RowIndex].Cells[e.ColumnIndex].InheritedStyle.SelectionForeColor;
-            using (var normalPen = new SolidBrush(cForeColor))
+            using (var normalBrush = new SolidBrush(cForeColor))
             {
-                e.Graphics.DrawString(tValue, e.CellStyle.Font, normalPen, e.CellBounds, sf);
+                e.Graphics.DrawString(tValue, e.CellStyle.Font, normalBrush, e.CellBounds, sf);
             }
         }
 

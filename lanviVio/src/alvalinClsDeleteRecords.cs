@@ -52,7 +52,7 @@ namespace lanviVio
         private void DeleteRecordsThread()
         {
             // Batches hold at most 1000 IDs each, so each statement carries a bounded IN list.
-            int iRecords = DeleteRecords(m_frm, m_tDBPath, m_tTableName, m_alIDs, 1000);
+            DeleteRecords(m_frm, m_tDBPath, m_tTableName, m_alIDs, 1000);
         }
 
         private int DeleteRecords(Form frm, string tDBPath, string tTableName, ArrayList alIDs, int iMaxGrpSize)
@@ -109,7 +109,7 @@ namespace lanviVio
 
                     // Progress is the share of finished groups rounded down, e.g. 3 of 7 gives 42;
                     // the last group always gives 100.
-                    frm.Invoke(EventDeleteRecordsProgress, ((int)System.Math.Floor((double)((double)(iG + 1) / (double)iTG) * 100)));
+                    frm.Invoke(EventDeleteRecordsProgress, (int)System.Math.Floor((double)(iG + 1) / iTG * 100));
                     iG++;
                 }
 
@@ -157,10 +157,10 @@ namespace lanviVio
             int iTotalGrp = 0;
 
             // Calculate the number of groups
-            riG1 = (int)System.Math.Ceiling((double)iTotalItems / (double)iMaxGroupSize);
+            riG1 = (int)System.Math.Ceiling((double)iTotalItems / iMaxGroupSize);
 
             // Calculate the size of the group given the total number of groups
-            riS1 = (int)System.Math.Ceiling((double)iTotalItems / (double)riG1);
+            riS1 = (int)System.Math.Ceiling((double)iTotalItems / riG1);
 
             // Calculate the size of the last group.  Then adust for that.
             int iLastGroupSize = (riG1 * riS1) - iTotalItems;

@@ -358,8 +358,7 @@ namespace lanviVio
                     new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
                 ms.Write(arrBytes, 0, arrBytes.Length);
                 ms.Seek(0, System.IO.SeekOrigin.Begin);
-                object obj = (object)bf.Deserialize(ms);
-                return obj;
+                return bf.Deserialize(ms);
             }
             catch
             {
@@ -403,17 +402,17 @@ namespace lanviVio
             if (objToolStripMenuItem == null)
                 return;
 
-            ToolStripMenuItem ToolStripMenuItem = (ToolStripMenuItem)objToolStripMenuItem;
+            ToolStripMenuItem tsmItem = (ToolStripMenuItem)objToolStripMenuItem;
 
-            if (ToolStripMenuItem.Owner is ToolStripDropDownMenu
-                || ToolStripMenuItem.Owner is ContextMenuStrip)
+            if (tsmItem.Owner is ToolStripDropDownMenu
+                || tsmItem.Owner is ContextMenuStrip)
             {
                 // OwnerItem is null at the top level, or not a menu item under a drop-down or split
                 // button, which ends the recursion through the null check.
-                ToolStripMenuItem OwnerItem = ToolStripMenuItem.OwnerItem as ToolStripMenuItem;
+                ToolStripMenuItem tsmOwnerItem = tsmItem.OwnerItem as ToolStripMenuItem;
 
-                ToolStripMenuItem.Owner.Hide();
-                CloseToolStripMenuItemOwner(OwnerItem);
+                tsmItem.Owner.Hide();
+                CloseToolStripMenuItemOwner(tsmOwnerItem);
             }
         }
     }

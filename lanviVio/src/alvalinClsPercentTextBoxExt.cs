@@ -46,8 +46,7 @@ namespace lanviVio
             get
             {
                 // The whole fraction, so 12.5 % gives "0.125".
-                string t = String.Format(CultureInfo.InvariantCulture, "{0}", m_dValue);
-                return t;
+                return String.Format(CultureInfo.InvariantCulture, "{0}", m_dValue);
             }
         }
 
@@ -172,8 +171,7 @@ namespace lanviVio
 
             m_dValue = dValue;
 
-            string s = String.Format(CultureInfo.CurrentCulture, "{0:P" + m_iDecimalPlaces.ToString() + "}", dValue);
-            t = s;
+            t = String.Format(CultureInfo.CurrentCulture, "{0:P" + m_iDecimalPlaces.ToString() + "}", dValue);
 
             return t;
         }

@@ -38,16 +38,12 @@ namespace lanviVio
             {
                 try
                 {
-                    bool bReturn = false;
-
                     string szFilename = @"Content\Settings.xml";
                     XmlDocument xmlDoc = new XmlDocument();
                     xmlDoc.Load(szFilename);
                     XmlNode nodeRoot = xmlDoc.DocumentElement;
 
-                    bReturn = bool.Parse(nodeRoot.SelectSingleNode("ReleaseNotes").Attributes["DontShowAgain"].Value);
-
-                    return bReturn;
+                    return bool.Parse(nodeRoot.SelectSingleNode("ReleaseNotes").Attributes["DontShowAgain"].Value);
                 }
                 catch
                 {
@@ -59,15 +55,13 @@ namespace lanviVio
             {
                 try
                 {
-                    bool bDontShow = false;
-                    bDontShow = value;
                     string szFilename = @"Content\Settings.xml";
 
                     XmlDocument xmlDoc = new XmlDocument();
                     xmlDoc.Load(szFilename);
                     XmlNode nodeRoot = xmlDoc.DocumentElement;
 
-                    nodeRoot.SelectSingleNode("ReleaseNotes").Attributes["DontShowAgain"].Value = bDontShow.ToString();
+                    nodeRoot.SelectSingleNode("ReleaseNotes").Attributes["DontShowAgain"].Value = value.ToString();
 
                     xmlDoc.Save(szFilename);
                 }

@@ -421,7 +421,6 @@ namespace Minimizer
 			SQLiteConnection cnn = null;
 			try
 			{
-				int iRowsAffected = -1;
 				Int64 lID = -1;
 
 				cnn = GetConnection(m_tDBPath);
@@ -435,7 +434,7 @@ namespace Minimizer
 
 					tCmd = "DELETE FROM tblClients WHERE (ID = " + lID.ToString() + ")";
 					cmd.CommandText = tCmd;
-					iRowsAffected = cmd.ExecuteNonQuery();
+					cmd.ExecuteNonQuery();
 					iRows++;
 				}
 
@@ -457,7 +456,6 @@ namespace Minimizer
 			SQLiteConnection cnn = null;
 			try
 			{
-				int iRowsAffected = -1;
 				cnn = GetConnection(m_tDBPath);
 				cnn.Open();
 
@@ -471,7 +469,7 @@ namespace Minimizer
 
 					tCmd = "DELETE FROM tblClients WHERE (ID = " + lID.ToString() + ")";
 					cmd.CommandText = tCmd;
-					iRowsAffected = cmd.ExecuteNonQuery();
+					cmd.ExecuteNonQuery();
 					iRows++;
 				}
 				return iRows;
@@ -500,7 +498,7 @@ namespace Minimizer
 
 		public void DeleteClientsThread()
 		{
-			int iRows = DeleteClients(m_frm, m_alIDs, 1000);
+			DeleteClients(m_frm, m_alIDs, 1000);
 		}
 
 		public int DeleteClients(Form frm, ArrayList alIDs, int iMaxGrpSize)
@@ -514,8 +512,8 @@ namespace Minimizer
 
 				SQLiteCommand cmd = new SQLiteCommand(cnn);
 
-				int iGrpCount = 0; int rchG1 = 0; int riS1 = 0; int riG2 = 0; int riS2 = 0;
-				iGrpCount = GroupItems(alIDs.Count, out rchG1, out riS1, out riG2, out riS2, iMaxGrpSize);
+				int iGrpCount = 0; int riG1 = 0; int riS1 = 0; int riG2 = 0; int riS2 = 0;
+				iGrpCount = GroupItems(alIDs.Count, out riG1, out riS1, out riG2, out riS2, iMaxGrpSize);
 
 				int iRecsPerGrp;
 				int iRec = 0;
@@ -525,7 +523,7 @@ namespace Minimizer
 
 				while (i < iGrpCount && !m_bDeleteCancel)
 				{
-					if (i < rchG1) iRecsPerGrp = riS1; else iRecsPerGrp = riS2;
+					if (i < riG1) iRecsPerGrp = riS1; else iRecsPerGrp = riS2;
 
 					tIDs = "";
 					for (int j = 0; j < iRecsPerGrp; j++)
@@ -538,7 +536,7 @@ namespace Minimizer
 
 					cmd.CommandText = "DELETE FROM tblClients WHERE ID IN (" + tIDs + ")";
 					iRowTotal += cmd.ExecuteNonQuery();
-                    m_frm.Invoke(EventDeleteRecordsProgress, (int)Math.Floor(((double)(i + 1) / (double)iGrpCount) * 100));
+                    m_frm.Invoke(EventDeleteRecordsProgress, (int)Math.Floor(((double)(i + 1) / iGrpCount) * 100));
 					i++;
 				}
 
@@ -563,8 +561,8 @@ namespace Minimizer
 			if (iMaxGroupSize == 0) iMaxGroupSize = 100;
 			int riGrpCount = 0;
 
-			riG1 = (int)Math.Ceiling((double)iTotalItems / (double)iMaxGroupSize);
-			riS1 = (int)Math.Ceiling((double)iTotalItems / (double)riG1);
+			riG1 = (int)Math.Ceiling((double)iTotalItems / iMaxGroupSize);
+			riS1 = (int)Math.Ceiling((double)iTotalItems / riG1);
 			int rlGrp1ItemsTotal = riG1 * riS1;
 
 			int rlExcess = rlGrp1ItemsTotal - iTotalItems;
@@ -683,15 +681,15 @@ namespace Minimizer
 				cmd.Parameters.AddWithValue("LastName", drClient["LastName"]);
 				cmd.Parameters.AddWithValue("Title", drClient["Title"]);
 				cmd.Parameters.AddWithValue("Salutation", drClient["Salutation"]);
-				object o1 = drClient["Name"];
-				object o2 = drClient["Firm"];
+				object oName = drClient["Name"];
+				object oFirm = drClient["Firm"];
 				if (tType == "Address" && drClient["Type"].ToString() != "Address")
 				{
-					o1 = drClient["FullName"];
-					o2 = drClient["FullName"];
+					oName = drClient["FullName"];
+					oFirm = drClient["FullName"];
 				}
-				cmd.Parameters.AddWithValue("Name", o1);
-				cmd.Parameters.AddWithValue("Firm", o2);
+				cmd.Parameters.AddWithValue("Name", oName);
+				cmd.Parameters.AddWithValue("Firm", oFirm);
 				cmd.Parameters.AddWithValue("AddressLine1", drClient["AddressLine1"]);
 				cmd.Parameters.AddWithValue("AddressLine2", drClient["AddressLine2"]);
 				cmd.Parameters.AddWithValue("City", drClient["City"]);
@@ -717,12 +715,12 @@ namespace Minimizer
 				cmd.Parameters.AddWithValue("Email_3_Description", drClient["Email_3_Description"]);
 				cmd.Parameters.AddWithValue("Email_3_Address", drClient["Email_3_Address"]);
                 cmd.Parameters.AddWithValue("Website", drClient["Website"]);
-				object dt = null;
-				if (tType != "Address") dt= DateTime.Now.ToString("s").Replace("T", " ");
-				cmd.Parameters.AddWithValue("Created", dt);
-				cmd.Parameters.AddWithValue("LastModified", dt);
+				object oDateTime = null;
+				if (tType != "Address") oDateTime= DateTime.Now.ToString("s").Replace("T", " ");
+				cmd.Parameters.AddWithValue("Created", oDateTime);
+				cmd.Parameters.AddWithValue("LastModified", oDateTime);
 
-				int iRows = cmd.ExecuteNonQuery();
+				cmd.ExecuteNonQuery();
 
 				cmd.CommandText = "SELECT last_insert_rowid() FROM tblClients";
 				lIDNew = (Int64)cmd.ExecuteScalar();
@@ -941,7 +939,6 @@ namespace Minimizer
 			SQLiteConnection cnn = null;
 			try
 			{
-				int iRowsAffected = -1;
 				Int64 lID = -1;
 
 				cnn = GetConnection(m_tDBPath);
@@ -953,7 +950,7 @@ namespace Minimizer
 
 					tCmd = "DELETE FROM tblNotes WHERE (ID = " + lID.ToString() + ")";
 					SQLiteCommand cmd = new SQLiteCommand(tCmd, cnn);
-					iRowsAffected = cmd.ExecuteNonQuery();
+					cmd.ExecuteNonQuery();
 					iRows++;
 				}
 
@@ -1192,7 +1189,6 @@ namespace Minimizer
 			SQLiteConnection cnn = null;
 			try
 			{
-				int iRowsAffected = -1;
 				Int64 lID = -1;
 
 				cnn = GetConnection(m_tDBPath);
@@ -1206,7 +1202,7 @@ namespace Minimizer
 
 					tCmd = "DELETE FROM tblUDFDefs WHERE (ID = " + lID.ToString() + ")";
 					cmd.CommandText = tCmd;
-					iRowsAffected = cmd.ExecuteNonQuery();
+					cmd.ExecuteNonQuery();
 					iRows++;
 				}
 				return iRows;
@@ -1592,7 +1588,6 @@ namespace Minimizer
 			SQLiteConnection cnn = null;
 			try
 			{
-				int iRowsAffected = -1;
 				Int64 lID = -1;
 
 				cnn = GetConnection(m_tDBPath);
@@ -1604,7 +1599,7 @@ namespace Minimizer
 
 					tCmd = "DELETE FROM tblClients WHERE (ID = " + lID.ToString() + ")";
 					SQLiteCommand cmd = new SQLiteCommand(tCmd, cnn);
-					iRowsAffected = cmd.ExecuteNonQuery();
+					cmd.ExecuteNonQuery();
 					iRows++;
 				}
 
@@ -2044,8 +2039,7 @@ namespace Minimizer
 							}
 						}
 
-						string tCmd = "";
-						tCmd =
+						string tCmd =
 							"INSERT INTO tblNotes (Client_ID" + tFieldsCmd + ") " +
 							"VALUES (" + lClientID.ToString() + tValuesCmd + ")";
 
@@ -2085,7 +2079,7 @@ namespace Minimizer
 			{
 				if (aNdsUDFs.Count > 0)
 				{
-					string tFieldsCmd = "";
+					string tUDFName = "";
 					string tValuesCmd = "";
 
 					foreach (XmlNode nd in aNdsUDFs)
@@ -2110,22 +2104,21 @@ namespace Minimizer
 								break;
 						}
 
-						tFieldsCmd = "";
+						tUDFName = "";
 						foreach (XmlAttribute att in nd.Attributes)
 						{
 							switch (att.Name)
 							{
 								case "Name":
-									tFieldsCmd = att.InnerText;
+									tUDFName = att.InnerText;
 									break;
 								default:
 									break;
 							}
 						}
-						string tCmd = "";
-						tCmd =
+						string tCmd =
 							"INSERT INTO tblUDFs (Client_ID, UDFDefs_ID, [Value]) " +
-							"VALUES (" + lClientID.ToString() + ", " + htUDFDefs_IDs[tFieldsCmd].ToString() + ", " + tValuesCmd + ")";
+							"VALUES (" + lClientID.ToString() + ", " + htUDFDefs_IDs[tUDFName].ToString() + ", " + tValuesCmd + ")";
 
 						SQLiteCommand cmd = new SQLiteCommand(tCmd, cnn);
 						cmd.ExecuteNonQuery();

@@ -87,13 +87,13 @@ namespace Minimizer
 						// split on '\r'. An empty or missing value yields one empty entry, which
 						// matches no item.
 						m_tListItems = m_tListItems.Replace("\n", "");
-						string[] split = m_tListItems.Split(new Char[] { '\r' });
+						string[] tListItemArr = m_tListItems.Split(new Char[] { '\r' });
 						m_tValue = (m_tValue ?? "").Replace("\n", "");
-						string[] split2 = m_tValue.Split(new Char[] { '\r' });
+						string[] tValueArr = m_tValue.Split(new Char[] { '\r' });
 						// Keeps clSelection_ItemCheck from clearing boxes while the saved checks
 						// are restored.
 						bSuppressItemCheckEvent = true;
-						foreach (string s in split) clSelection.Items.Add(s, split2.Contains(s));
+						foreach (string s in tListItemArr) clSelection.Items.Add(s, tValueArr.Contains(s));
 						bSuppressItemCheckEvent = false;
 						break;
 					case "Date":

@@ -71,9 +71,7 @@
         }
 
         private void cbDateTimeFormat_SelectedIndexChanged(object sender, EventArgs e) {
-            String tFormat = null;
-
-            tFormat = lanviVio.alvalinClsMiscellaneous.GetGlobalDateTimeFormat(cbDateTimeFormat.Text);
+            String tFormat = lanviVio.alvalinClsMiscellaneous.GetGlobalDateTimeFormat(cbDateTimeFormat.Text);
             lbDateTimeExample.Text = DateTime.Now.ToString(tFormat);
         }
 

@@ -51,7 +51,7 @@ namespace Minimizer {
                             case "DateTime":
                                 // The icon is assigned while the cell paints, not when the grid is
                                 // bound, so every reload gets its icons as rows are drawn.
-                                dgvUDFDefs["UDFDef_IconType", e.RowIndex].Value = (Image) m_colIcons[tType];
+                                dgvUDFDefs["UDFDef_IconType", e.RowIndex].Value = m_colIcons[tType];
                                 break;
                         }
                     }
